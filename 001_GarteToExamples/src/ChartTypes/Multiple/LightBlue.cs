@@ -1,0 +1,88 @@
+using GarteTo;
+using GarteTo.Examples.Charts;
+using GarteTo.Framework.Chart;
+using GarteTo.Framework.ORM;
+using GarteTo.Charts;
+using GarteTo.Framework.Chart.ColorScheme;
+
+namespace GarteTo.Examples.ChartTypes.Multiple
+{
+	/// <summary>
+	/// Multiple chart sample with "Light Blue" color scheme.
+	/// </summary>
+	public class LightBlue : GarteTo.Examples.Charts.BaseUserControl
+	{
+		private System.ComponentModel.IContainer components;
+		/// <summary>
+		/// Filled from the stored chart resource in InitializeComponent, which the constructor must
+		/// run before RunDesigner uses it.
+		/// </summary>
+		private GarteTo.Examples.Charts.Controls.ChartViewer chartViewer1;
+		
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose( bool disposing )
+		{
+			if( disposing )
+			{
+				// Can be null, since nothing in this class creates the container.
+				if(components != null)
+					components.Dispose();
+			}
+			// Runs on both paths; the base control disposes chartViewer1 through its Controls
+			// collection.
+			base.Dispose( disposing );
+		}
+
+		#region Component Designer generated code
+		/// <summary>
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(LightBlue));
+			this.chartViewer1 = new GarteTo.Examples.Charts.Controls.ChartViewer();
+			this.SuspendLayout();
+			// 
+			// chartViewer1
+			// 
+			this.chartViewer1.ChartStream = resources.GetString("chartViewer1.ChartStream");
+			this.chartViewer1.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.chartViewer1.Location = new System.Drawing.Point(0, 0);
+			this.chartViewer1.Name = "chartViewer1";
+			this.chartViewer1.Size = new System.Drawing.Size(1069, 743);
+			this.chartViewer1.StringRegKey = "{CIAAC3AADGAADEAAC3AADIAADJAADJAADBAAA6AACLAADDAAC4AADIAADLAACZAADGAAC3AAAKAACDAACKAACHAACMAACHAACOAA}";
+			this.chartViewer1.TabIndex = 0;
+			// 
+			// LightBlue
+			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.Controls.Add(this.chartViewer1);
+			this.Name = "LightBlue";
+			this.Size = new System.Drawing.Size(1069, 743);
+			this.ResumeLayout(false);
+
+		}
+		#endregion
+
+		/// <summary>
+		/// Construct sample.
+		/// </summary>
+		public LightBlue()
+		{
+			// Required for Windows.Forms Class Composition Designer support
+			InitializeComponent();
+		}
+
+		/// <summary>
+		/// Run invokes this method to display chart designer.
+		/// </summary>
+		public override void RunDesigner()
+		{
+			chartViewer1.RunDesigner();	
+		}
+	}
+}

@@ -1,0 +1,24 @@
+using GarteTo.Examples.Charts;
+
+namespace GarteTo.Examples.ChartTypes.Stacked100Bar
+{
+    /// <summary>
+    /// Summary description for SparkleGreen.
+    /// </summary>
+    public partial class SparkleGreen : GarteTo.Examples.Charts.BaseUserControl
+    {
+        public SparkleGreen()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Forwards to the viewer so the designer opens on this panel's chart.
+        /// </summary>
+        public override void RunDesigner()
+        {
+            this.chartViewer1.RunDesigner();
+        }   
+
+    }
+}

@@ -1,0 +1,20 @@
+namespace GarteTo.Examples.ChartTypes.StackedBar
+{
+    /// <summary>
+    /// Summary description for SparkleBlack.
+    /// </summary>
+    public partial class SparkleBlack : Examples.Charts.BaseUserControl
+	{
+		public SparkleBlack()
+        {
+			InitializeComponent();
+		}
+        /// <summary>
+        /// Forwards to the viewer so the designer edits this stacked bar chart.
+        /// </summary>
+        public override void RunDesigner()
+        {
+            this.chartViewer1.RunDesigner();
+        }        
+    }
+}

@@ -1,0 +1,81 @@
+#pragma warning disable 1591
+namespace GarteTo.Examples.ChartTypes.Tank
+{
+    partial class SparkleGreen
+    {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Конструктор.
+        /// </summary>
+        public SparkleGreen()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Медод, который запускает графический дизайнер для данной диаграммы.
+        /// </summary>
+        public override void RunDesigner()
+        {
+            this.chartViewer1.RunDesigner();
+        }
+
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SparkleGreen));
+            this.chartViewer1 = new GarteTo.Examples.Charts.Controls.ChartViewer();
+            this.SuspendLayout();
+            // 
+            // chartViewer1
+            // 
+            this.chartViewer1.ChartStream = resources.GetString("chartViewer1.ChartStream");
+            this.chartViewer1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.chartViewer1.Location = new System.Drawing.Point(0, 0);
+            this.chartViewer1.Name = "chartViewer1";
+            this.chartViewer1.Size = new System.Drawing.Size(1069, 743);
+            this.chartViewer1.StringRegKey = "{CIAAC3AADGAADEAAC3AADIAADJAADJAADBAAA6AACLAADDAAC4AADIAADLAACZAADGAAC3AAAKAACD" +
+    "AACKAACHAACMAACHAACOAA}";
+            this.chartViewer1.TabIndex = 0;
+            // 
+            // SparkleGreen
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.chartViewer1);
+            this.Name = "SparkleGreen";
+            this.Size = new System.Drawing.Size(1069, 743);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private Charts.Controls.ChartViewer chartViewer1;
+
+    }
+}
+#pragma warning restore 1591

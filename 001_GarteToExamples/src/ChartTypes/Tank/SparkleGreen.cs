@@ -1,0 +1,7 @@
+namespace GarteTo.Examples.ChartTypes.Tank
+{
+    public partial class SparkleGreen : Charts.BaseUserControl
+    {
+
+    }
+}

@@ -1,0 +1,62 @@
+using System.Windows.Forms;
+using System.ComponentModel;
+using System.ComponentModel.Design;
+
+
+namespace GarteTo.Examples.Charts.Common
+{
+	public class SpecificPropertyGrid : PropertyGrid
+	{
+		/// <summary>
+		/// The FilterProperty accessors cast PropertyTabs[0] to SpecificPropertyTab, so the default
+		/// tab must be removed before the specific one is added.
+		/// </summary>
+		public SpecificPropertyGrid()
+		{
+			// Remove default tab
+			this.PropertyTabs.RemoveTabType(this.SelectedTab.GetType());
+
+			// Add specific tab
+			this.PropertyTabs.AddTabType(typeof(SpecificPropertyTab), PropertyTabScope.Static);
+		
+			// Hide Toolbar
+			this.ToolbarVisible = false;
+
+			// Help panel is visible
+			this.HelpVisible = true;
+		}
+
+		/// <summary>
+		/// Fires to filter properties from specific tab
+		/// Same as FilterProperty event from SpecificPropertyTab
+		/// </summary>
+		private event FilterPropertyEventHandler filterProperty;
+
+		/// <summary>
+		/// Fires to filter properties from specific tab
+		/// </summary>
+		public event FilterPropertyEventHandler FilterProperty
+		{
+			// Each subscriber also hooks the relay handler on the tab, and remove undoes both.
+			add
+			{
+				((SpecificPropertyTab)this.PropertyTabs[0]).FilterProperty +=
+					new FilterPropertyEventHandler(SpecificPropertyGrid_FilterProperty);
+				this.filterProperty += value;
+			}
+			remove
+			{
+				((SpecificPropertyTab)this.PropertyTabs[0]).FilterProperty -=
+					new FilterPropertyEventHandler(SpecificPropertyGrid_FilterProperty);
+				this.filterProperty -= value;
+			}
+		}
+
+		void SpecificPropertyGrid_FilterProperty(object sender, FilterPropertyEvantArgs e)
+		{
+			// Re-raises the tab's event with the grid as sender, and does nothing when there are
+			// no subscribers.
+			if (filterProperty != null) filterProperty(this, e);
+		}
+	}
+}
