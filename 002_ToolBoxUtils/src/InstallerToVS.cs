@@ -84,7 +84,7 @@ namespace ToolBoxUtils
             ManipulationsWithProjects(dte);
 
             //Working with tabs:
-            Window w = dte.Windows.Item(EnvDTE.Constants.vsWindowKindToolBox);
+            Window w = dte.Windows.Item(EnvDTE.Constants.vsWindowKindToolbox);
             ToolBox tb = (ToolBox)w.Object;
             foreach (Install.TabInfo tabInfo in tabInfos)
             {
@@ -135,7 +135,7 @@ namespace ToolBoxUtils
         bool UninstallControls(DTE dte, Install.TabInfo[] tabInfos, VsVersion vsVersion)
         {
             //Working with tabs:
-            Window w = dte.Windows.Item(EnvDTE.Constants.vsWindowKindToolBox);
+            Window w = dte.Windows.Item(EnvDTE.Constants.vsWindowKindToolbox);
             ToolBox tb = (ToolBox)w.Object;
             bool flagRemoved = false;
             foreach (Install.TabInfo tabInfo in tabInfos)
