@@ -51,7 +51,7 @@ namespace GarteTo.Examples.Charts.Common
             this.viewerComboBox.FormattingEnabled = true;
             lp.SetLocalization(this.viewerComboBox, new LocalizationBindCollection(lp, new LocalizationBind[] {
             }));
-            this.viewerComboBox.Location = new Point(12, 12);
+            this.viewerComboBox.Location = new System.Drawing.Point(12, 12);
             this.viewerComboBox.Name = "viewerComboBox";
             this.viewerComboBox.Size = new System.Drawing.Size(401, 24);
             this.viewerComboBox.TabIndex = 0;

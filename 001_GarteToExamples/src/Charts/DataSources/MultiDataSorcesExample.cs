@@ -167,7 +167,7 @@ namespace GarteTo.Examples.Charts.DataSources
 					Math.Sin( i / 180d * Math.PI ) ) );
 			}
 			chartViewer1.DataSources.Add(
-				new GarteTo.Charts.Windows.Forms.ChartDataSource( points, "Cos" ) );
+				new GarteTo.Charts.Windows.Forms.ChartDataSource( points, "Sin" ) );
 
 			ArrayList points2 = new ArrayList();
 			// Also 54 points, shifted one turn left: i runs from -360 to 170, so x spans -2π to
@@ -178,7 +178,7 @@ namespace GarteTo.Examples.Charts.DataSources
 					Math.Cos( i / 180d * Math.PI ) ) );
 			}
 			chartViewer1.DataSources.Add(
-				new GarteTo.Charts.Windows.Forms.ChartDataSource( points2, "Sin" ) );
+				new GarteTo.Charts.Windows.Forms.ChartDataSource( points2, "Cos" ) );
 
             // Runs after both sources are added so the reloaded chart can use them.
             chartViewer1.Reload();
