@@ -8,7 +8,7 @@ namespace GarteTo.Examples.Charts.Common
 	public class SpecificPropertyGrid : PropertyGrid
 	{
 		/// <summary>
-		/// The FilterProperty accessors cast PropertyTabs[0] to SpecificPropertyTab, so the default
+		/// The FilterProperty accessors cast SelectedTab to SpecificPropertyTab, so the default
 		/// tab must be removed before the specific one is added.
 		/// </summary>
 		public SpecificPropertyGrid()
@@ -27,6 +27,15 @@ namespace GarteTo.Examples.Charts.Common
 		}
 
 		/// <summary>
+		/// The specific tab is also the default tab, so it is the one shown where the default tab
+		/// cannot be removed.
+		/// </summary>
+		protected override System.Type DefaultTabType
+		{
+			get { return typeof(SpecificPropertyTab); }
+		}
+
+		/// <summary>
 		/// Fires to filter properties from specific tab
 		/// Same as FilterProperty event from SpecificPropertyTab
 		/// </summary>
@@ -40,13 +49,13 @@ namespace GarteTo.Examples.Charts.Common
 			// Each subscriber also hooks the relay handler on the tab, and remove undoes both.
 			add
 			{
-				((SpecificPropertyTab)this.PropertyTabs[0]).FilterProperty +=
+				((SpecificPropertyTab)this.SelectedTab).FilterProperty +=
 					new FilterPropertyEventHandler(SpecificPropertyGrid_FilterProperty);
 				this.filterProperty += value;
 			}
 			remove
 			{
-				((SpecificPropertyTab)this.PropertyTabs[0]).FilterProperty -=
+				((SpecificPropertyTab)this.SelectedTab).FilterProperty -=
 					new FilterPropertyEventHandler(SpecificPropertyGrid_FilterProperty);
 				this.filterProperty -= value;
 			}

@@ -1,0 +1,171 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using System.Windows.Forms.Design;
+using GarteTo.Charts;
+using GarteTo.Charts.Windows.Forms;
+using GarteTo.Examples.Charts;
+using GarteTo.Examples.Charts.Common;
+using GarteTo.Instrumentation.Model;
+using Xunit;
+
+namespace GarteTo.Tests
+{
+    public class ChartSamplesTests
+    {
+        static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        static ChartViewer Viewer(Control sample)
+        {
+            return sample.Controls.OfType<ChartViewer>().First();
+        }
+
+        /// <summary>
+        /// Selects the sample's node in the samples form, as a user would, and returns the sample shown.
+        /// </summary>
+        static Control OpenSample(SamplesForm form, string folder, string sample)
+        {
+            TreeView tree = Find<TreeView>(form, "treeView");
+            tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == folder)
+                .Nodes.Cast<TreeNode>().Single(n => n.Text == sample);
+            return Find<Panel>(form, "hostPanel").Controls[0];
+        }
+
+        static SamplesForm ShownSamplesForm()
+        {
+            SamplesForm form = new SamplesForm();
+            form.Show();
+            return form;
+        }
+
+        [Fact]
+        public void EverySampleInTheTreeShowsItsChartValuesAndIsKept()
+        {
+            using (SamplesForm form = ShownSamplesForm())
+            {
+                TreeView tree = Find<TreeView>(form, "treeView");
+                Panel host = Find<Panel>(form, "hostPanel");
+                int samples = 0;
+                foreach (TreeNode folder in tree.Nodes)
+                {
+                    foreach (TreeNode node in folder.Nodes)
+                    {
+                        tree.SelectedNode = node;
+                        Chart chart = Viewer(host.Controls[0]).Chart;
+                        Assert.True(chart.Series.Count > 0 && chart.Series.All(s => s.Values.Count > 0), node.FullPath);
+                        samples++;
+                    }
+                }
+                Assert.Equal(112, samples);
+                Assert.Equal("Thermometer: SparkleGreen", Find<Label>(form, "descriptionLabel").Text);
+
+                Control first = OpenSample(form, "Area", "GlassBrightColors");
+                OpenSample(form, "Pie", "Aqua");
+                Assert.Same(first, OpenSample(form, "Area", "GlassBrightColors"));
+            }
+        }
+
+        [Fact]
+        public void AggregateDataSourceChartFollowsRowEdits()
+        {
+            using (SamplesForm form = ShownSamplesForm())
+            {
+                Control sample = OpenSample(form, "DataSources", "AggregateDataSource");
+                Series series = Viewer(sample).Chart.Series[0];
+                Func<string> values = () => string.Join(" ", series.Values.Select(v => v.Argument + "=" + v.Value));
+                Assert.Equal("A=9 B=13", values());
+
+                DataTable table = (DataTable)sample.Controls.OfType<Panel>().Single().Controls.OfType<DataGrid>().Single().DataSource;
+                table.Rows[0]["Value"] = 10d;
+                Assert.Equal("A=15 B=13", values());
+                table.Rows[1].Delete();
+                Assert.Equal("A=15 B=6", values());
+            }
+        }
+
+        [Fact]
+        public void CustomBusinessObjectBarsComeFromYearAndCount()
+        {
+            using (SamplesForm form = ShownSamplesForm())
+            {
+                Series series = Viewer(OpenSample(form, "DataSources", "CustomBusinessObject")).Chart.Series[0];
+                Assert.Equal(SeriesViewKind.Bar, series.View);
+                Assert.Equal(new object[] { 2003, 2003, 2004, 2004, 2005, 2005, 2005, 2005, 2006, 2006, 2006 },
+                    series.Values.Select(v => v.Argument).ToArray());
+                Assert.Equal(new double[] { 50, 75, 80, 110, 250, 200, 180, 70, 270, 230, 240 },
+                    series.Values.Select(v => v.Value).ToArray());
+            }
+        }
+
+        [Fact]
+        public void DataSourceSamplesReadTheSourcesTheirCodeAdds()
+        {
+            using (SamplesForm form = ShownSamplesForm())
+            {
+                Chart waves = Viewer(OpenSample(form, "DataSources", "MultiDataSorcesExample")).Chart;
+                Series sin = waves.Series.Single(s => s.DataSource == "Sin");
+                Assert.All(sin.Values, v => Assert.Equal(Math.Sin((double)v.Argument), v.Value, 9));
+
+                // TransparentSeries has two sources named "Data": the points added last are the ones read.
+                Series fact = Viewer(OpenSample(form, "Features", "TransparentSeries")).Chart.Series.Single(s => s.DataSource == "Data");
+                Assert.Equal(new double[] { 3, -5, 8, 10, 7, -2, 6 }, fact.Values.Select(v => v.Value).ToArray());
+            }
+        }
+
+        [Fact]
+        public void ExpressionsTabEditsAndClearsABinding()
+        {
+            ChartViewer viewer = Viewer(new GarteTo.Examples.ChartTypes.Line.Aqua());
+            Title title = viewer.Chart.Titles[0];
+            PropertyTab tab = (PropertyTab)Activator.CreateInstance(
+                typeof(SamplesForm).Assembly.GetType("GarteTo.Examples.Charts.Common.ExpressionPropertyTab"));
+            Assert.True(tab.CanExtend(title));
+            PropertyDescriptorCollection properties = tab.GetProperties(title);
+            Assert.Equal(new[] { "Text" }, properties.Cast<PropertyDescriptor>().Select(p => p.Name).ToArray());
+
+            PropertyDescriptor text = properties["Text"];
+            Assert.False(text.IsReadOnly);
+            text.SetValue(title, "Name + \" by expression\"");
+            Assert.Equal("Name + \" by expression\"", text.GetValue(title));
+            using (Bitmap bitmap = new Bitmap(300, 200))
+            using (Graphics graphics = Graphics.FromImage(bitmap))
+                viewer.Chart.Draw(graphics, new Rectangle(0, 0, 300, 200));
+            Assert.Equal("Title1 by expression", title.Text);
+
+            text.SetValue(title, "  ");
+            Assert.Empty(title.Expressions);
+            Assert.Equal("", text.GetValue(title));
+        }
+
+        [Fact]
+        public void FilteredGridShowsOnlyIncludedProperties()
+        {
+            using (Form form = new Form())
+            {
+                SpecificPropertyGrid grid = new SpecificPropertyGrid { Dock = DockStyle.Fill };
+                form.Controls.Add(grid);
+                grid.FilterProperty += (sender, e) => e.Include = e.PropertyDescriptor.Category == "Layout";
+                grid.SelectedObject = new ChartViewer();
+                form.Show();
+
+                GridItem root = grid.SelectedGridItem;
+                while (root.Parent != null)
+                    root = root.Parent;
+                string[] categories = root.GridItems.Cast<GridItem>().SelectMany(c => c.GridItems.Cast<GridItem>())
+                    .Select(p => p.PropertyDescriptor.Category).Distinct().ToArray();
+                Assert.Equal(new[] { "Layout" }, categories);
+            }
+            // Without a handler the tab filters nothing.
+            object viewerWithoutFilter = new ChartViewer();
+            Attribute[] browsable = { BrowsableAttribute.Yes };
+            Assert.Equal(TypeDescriptor.GetProperties(viewerWithoutFilter, browsable).Count,
+                new SpecificPropertyTab().GetProperties(null, viewerWithoutFilter, browsable).Count);
+        }
+    }
+}
