@@ -65,7 +65,7 @@ namespace GarteTo.Examples.Olap {
         /// passed as empty strings here.
         /// </summary>
         private TreeNode AddNode(string text, Type controlType, TreeNode parent, string description, params object[] parameters) {
-            return AddNode(text, controlType, parent, description, "", "", controlType != null ? NodeType.Node : NodeType.Folder, parameters);
+            return AddNode(text, controlType, parent, description, "", "", controlType != null ? NodeType.Sample : NodeType.Folder, parameters);
         }
 
         /// <summary>

@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Data;
-using System.Data.OleDb;
+using Jet.OleDb;
 using System.Drawing;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
@@ -9,6 +9,7 @@ using GarteTo.Examples.Olap.Controls;
 using GarteTo.Framework.Localization;
 using GarteTo.Olap;
 using GarteTo.Olap.Windows.Forms;
+using DataCubeGrid = GarteTo.Examples.Olap.Controls.DataCubeGrid;
 
 namespace GarteTo.Examples.Olap.AdoSources
 {
@@ -117,11 +118,11 @@ namespace GarteTo.Examples.Olap.AdoSources
             this.countrySalesDataColumn = new System.Data.DataColumn();
             this.quantitySalesDataColumn = new System.Data.DataColumn();
             this.unitPriceSalesDataColumn = new System.Data.DataColumn();
-            this.salesAdapter = new System.Data.OleDb.OleDbDataAdapter();
-            this.oleDbSelectCommand1 = new System.Data.OleDb.OleDbCommand();
-            this.connection = new System.Data.OleDb.OleDbConnection();
-            this.purchasesAdapter = new System.Data.OleDb.OleDbDataAdapter();
-            this.oleDbSelectCommand2 = new System.Data.OleDb.OleDbCommand();
+            this.salesAdapter = new Jet.OleDb.OleDbDataAdapter();
+            this.oleDbSelectCommand1 = new Jet.OleDb.OleDbCommand();
+            this.connection = new Jet.OleDb.OleDbConnection();
+            this.purchasesAdapter = new Jet.OleDb.OleDbDataAdapter();
+            this.oleDbSelectCommand2 = new Jet.OleDb.OleDbCommand();
             this.purchasesDataCube = new GarteTo.Olap.DataCube();
             this.purchasesDataTableBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.bindingSource1 = new System.Windows.Forms.BindingSource(this.components);

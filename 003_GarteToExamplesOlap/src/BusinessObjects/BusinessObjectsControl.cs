@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using GarteTo.Examples.Olap.Controls;
 using GarteTo.Olap;
 using GarteTo.Olap.Windows.Forms;
+using DataCubeGrid = GarteTo.Examples.Olap.Controls.DataCubeGrid;
 
 namespace GarteTo.Examples.Olap.BusinessObjects
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
-using System.Data.OleDb;
+using Jet.OleDb;
 using GarteTo.Olap;
 using GarteTo.Examples.Olap;
 using GarteTo.Examples.Olap.Controls;
@@ -20,10 +20,10 @@ namespace GarteTo.Examples.Olap.CellSourceRows
 		private System.Data.DataColumn countrySalesDataColumn;
 		private System.Data.DataColumn quantitySalesDataColumn;
 		private System.Data.DataColumn unitPriceSalesDataColumn;
-		private System.Data.OleDb.OleDbDataAdapter salesAdapter;
-		private System.Data.OleDb.OleDbCommand oleDbSelectCommand1;
+		private Jet.OleDb.OleDbDataAdapter salesAdapter;
+		private Jet.OleDb.OleDbCommand oleDbSelectCommand1;
 		private GarteTo.Olap.DataCube salesDataCube;
-		private System.Data.OleDb.OleDbConnection connection;
+		private Jet.OleDb.OleDbConnection connection;
 		private System.Windows.Forms.StatusBarPanel statusBarPanel1;
 		private System.Windows.Forms.StatusBar statusBar1;
 		private System.Windows.Forms.StatusBarPanel coordinateStatusBarPanel;
@@ -81,9 +81,9 @@ namespace GarteTo.Examples.Olap.CellSourceRows
 			this.countrySalesDataColumn = new System.Data.DataColumn();
 			this.quantitySalesDataColumn = new System.Data.DataColumn();
 			this.unitPriceSalesDataColumn = new System.Data.DataColumn();
-			this.salesAdapter = new System.Data.OleDb.OleDbDataAdapter();
-			this.oleDbSelectCommand1 = new System.Data.OleDb.OleDbCommand();
-			this.connection = new System.Data.OleDb.OleDbConnection();
+			this.salesAdapter = new Jet.OleDb.OleDbDataAdapter();
+			this.oleDbSelectCommand1 = new Jet.OleDb.OleDbCommand();
+			this.connection = new Jet.OleDb.OleDbConnection();
 			this.salesDataCube = new GarteTo.Olap.DataCube();
 			this.statusBarPanel1 = new System.Windows.Forms.StatusBarPanel();
 			this.statusBar1 = new System.Windows.Forms.StatusBar();

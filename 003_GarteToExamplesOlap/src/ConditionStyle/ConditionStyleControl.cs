@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using System.Data.OleDb;
+using Jet.OleDb;
 using System.Windows.Forms;
 using GarteTo.Examples.Olap.Controls;
 using GarteTo.Olap;
@@ -70,7 +70,7 @@ namespace GarteTo.Examples.Olap.ConditionStyle
             this.countrySalesDataColumn = new System.Data.DataColumn();
             this.quantitySalesDataColumn = new System.Data.DataColumn();
             this.unitPriceSalesDataColumn = new System.Data.DataColumn();
-            this.salesConnection = new System.Data.OleDb.OleDbConnection();
+            this.salesConnection = new Jet.OleDb.OleDbConnection();
             this.factLimitNumericUpDown = new ComponentFactory.Krypton.Toolkit.KryptonNumericUpDown();
             this.dimensionStringTextBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
             this.label1 = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
@@ -84,8 +84,8 @@ namespace GarteTo.Examples.Olap.ConditionStyle
             this.panel1 = new System.Windows.Forms.Panel();
             this.tableLayoutPanel3 = new System.Windows.Forms.TableLayoutPanel();
             this.dataCubeGrid1 = new GarteTo.Examples.Olap.Controls.DataCubeGrid();
-            this.salesAdapter = new System.Data.OleDb.OleDbDataAdapter();
-            this.oleDbSelectCommand1 = new System.Data.OleDb.OleDbCommand();
+            this.salesAdapter = new Jet.OleDb.OleDbDataAdapter();
+            this.oleDbSelectCommand1 = new Jet.OleDb.OleDbCommand();
             this.lp = new GarteTo.Framework.Localization.LocalizationProvider(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.salesBindingSource)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource1)).BeginInit();
@@ -270,7 +270,7 @@ namespace GarteTo.Examples.Olap.ConditionStyle
             this.label2.Size = new System.Drawing.Size(69, 13);
             this.label2.TabIndex = 0;
             this.label2.Text = "Starting from:";
-            this.label1.LabelStyle = ComponentFactory.Krypton.Toolkit.LabelStyle.ItalicControl;
+            this.label2.LabelStyle = ComponentFactory.Krypton.Toolkit.LabelStyle.ItalicControl;
             // 
             // changeFactStylebutton
             // 
@@ -475,7 +475,7 @@ namespace GarteTo.Examples.Olap.ConditionStyle
         #endregion
 
         private GarteTo.Olap.DataCube salesDataCube;
-        private System.Data.OleDb.OleDbConnection salesConnection;
+        private Jet.OleDb.OleDbConnection salesConnection;
         private ComponentFactory.Krypton.Toolkit.KryptonNumericUpDown factLimitNumericUpDown;
         private ComponentFactory.Krypton.Toolkit.KryptonTextBox dimensionStringTextBox;
         private ComponentFactory.Krypton.Toolkit.KryptonLabel label1;

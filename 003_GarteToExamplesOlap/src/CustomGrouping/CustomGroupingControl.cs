@@ -7,17 +7,17 @@ using System.Windows.Forms;
 using GarteTo.Examples.Olap.Controls;
 using GarteTo.Framework;
 using GarteTo.Olap;
-using System.Data.OleDb;
+using Jet.OleDb;
 
 namespace GarteTo.Examples.Olap.CustomGrouping
 {
 	public class CustomGroupingControl : System.Windows.Forms.UserControl
 	{
 		private GarteTo.Olap.DataCube salesDataCube;
-		private System.Data.OleDb.OleDbConnection salesConnection;
+		private Jet.OleDb.OleDbConnection salesConnection;
 		private DataCubeGrid dataCubeGrid1;
-		private System.Data.OleDb.OleDbDataAdapter salesAdapter;
-		private System.Data.OleDb.OleDbCommand oleDbSelectCommand1;
+		private Jet.OleDb.OleDbDataAdapter salesAdapter;
+		private Jet.OleDb.OleDbCommand oleDbSelectCommand1;
 		private System.Data.DataSet northWindDataSet;
 		private System.Data.DataTable salesDataTable;
 		private System.Data.DataColumn categoryNameSalesDataColumn;
@@ -72,10 +72,10 @@ namespace GarteTo.Examples.Olap.CustomGrouping
 			this.countrySalesDataColumn = new System.Data.DataColumn();
 			this.quantitySalesDataColumn = new System.Data.DataColumn();
 			this.unitPriceSalesDataColumn = new System.Data.DataColumn();
-			this.salesConnection = new System.Data.OleDb.OleDbConnection();
+			this.salesConnection = new Jet.OleDb.OleDbConnection();
 			this.dataCubeGrid1 = new DataCubeGrid();
-			this.salesAdapter = new System.Data.OleDb.OleDbDataAdapter();
-			this.oleDbSelectCommand1 = new System.Data.OleDb.OleDbCommand();
+			this.salesAdapter = new Jet.OleDb.OleDbDataAdapter();
+			this.oleDbSelectCommand1 = new Jet.OleDb.OleDbCommand();
 			this.northWindDataSet = new System.Data.DataSet();
 			this.bindingSource1 = new System.Windows.Forms.BindingSource(this.components);
 			this.salesBindingSource = new System.Windows.Forms.BindingSource(this.components);

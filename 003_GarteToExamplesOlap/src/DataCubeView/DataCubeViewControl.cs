@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using System.Data.OleDb;
+using Jet.OleDb;
 using GarteTo.Olap;
 
 namespace GarteTo.Examples.Olap.DataCubeView
@@ -14,9 +14,9 @@ namespace GarteTo.Examples.Olap.DataCubeView
     public class DataCubeViewControl : UserControl
     {
         private DataCube salesDataCube;
-        private System.Data.OleDb.OleDbDataAdapter salesAdapter;
-        private System.Data.OleDb.OleDbCommand selectCommand;
-        private System.Data.OleDb.OleDbConnection salesConnection;
+        private Jet.OleDb.OleDbDataAdapter salesAdapter;
+        private Jet.OleDb.OleDbCommand selectCommand;
+        private Jet.OleDb.OleDbConnection salesConnection;
         private ComponentFactory.Krypton.Toolkit.KryptonGroupBox groupBox1;
         private System.Windows.Forms.Splitter splitter1;
         private GarteTo.Examples.Olap.Controls.DataCubeGrid dataCubeGrid1;
@@ -80,9 +80,9 @@ namespace GarteTo.Examples.Olap.DataCubeView
             this.discountColumn = new System.Data.DataColumn();
             this.companyNameColumn = new System.Data.DataColumn();
             this.orderDateColumn = new System.Data.DataColumn();
-            this.salesAdapter = new System.Data.OleDb.OleDbDataAdapter();
-            this.selectCommand = new System.Data.OleDb.OleDbCommand();
-            this.salesConnection = new System.Data.OleDb.OleDbConnection();
+            this.salesAdapter = new Jet.OleDb.OleDbDataAdapter();
+            this.selectCommand = new Jet.OleDb.OleDbCommand();
+            this.salesConnection = new Jet.OleDb.OleDbConnection();
             this.groupBox1 = new ComponentFactory.Krypton.Toolkit.KryptonGroupBox();
             this.dataGrid1 = new System.Windows.Forms.DataGrid();
             this.dataCubeView = new GarteTo.Olap.DataCubeView(this.components);

@@ -48,9 +48,9 @@ namespace GarteTo.Examples.Olap.Expressions {
             this.companyNameColumn = new System.Data.DataColumn();
             this.orderDateColumn = new System.Data.DataColumn();
             this.dataSet = new System.Data.DataSet();
-            this.salesAdapter = new System.Data.OleDb.OleDbDataAdapter();
-            this.selectCommand = new System.Data.OleDb.OleDbCommand();
-            this.salesConnection = new System.Data.OleDb.OleDbConnection();
+            this.salesAdapter = new Jet.OleDb.OleDbDataAdapter();
+            this.selectCommand = new Jet.OleDb.OleDbCommand();
+            this.salesConnection = new Jet.OleDb.OleDbConnection();
             this.dataCubeGrid1 = new GarteTo.Examples.Olap.Controls.DataCubeGrid();
             this.bindingSource1 = new System.Windows.Forms.BindingSource(this.components);
             this.salesBindingSource = new System.Windows.Forms.BindingSource(this.components);
@@ -226,7 +226,7 @@ namespace GarteTo.Examples.Olap.Expressions {
 		private System.Data.DataTable sales;
 		private GarteTo.Olap.DataCube salesDataCube;
 		private System.Data.DataSet dataSet;
-		private System.Data.OleDb.OleDbDataAdapter salesAdapter;
+		private Jet.OleDb.OleDbDataAdapter salesAdapter;
 		private System.Data.DataColumn categoryNameColumn;
 		private System.Data.DataColumn productNameColumn;
 		private System.Data.DataColumn quantityColumn;
@@ -234,9 +234,9 @@ namespace GarteTo.Examples.Olap.Expressions {
 		private System.Data.DataColumn discountColumn;
 		private System.Data.DataColumn companyNameColumn;
 		private System.Data.DataColumn orderDateColumn;
-		private System.Data.OleDb.OleDbCommand selectCommand;
+		private Jet.OleDb.OleDbCommand selectCommand;
 		private GarteTo.Examples.Olap.Controls.DataCubeGrid dataCubeGrid1;
-		private System.Data.OleDb.OleDbConnection salesConnection;
+		private Jet.OleDb.OleDbConnection salesConnection;
 		private System.Windows.Forms.BindingSource salesBindingSource;
 		private System.Windows.Forms.BindingSource bindingSource1;
 

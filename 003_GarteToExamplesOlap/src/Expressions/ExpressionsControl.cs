@@ -2,7 +2,6 @@ using System;
 using System.Data.Common;
 using System.Windows.Forms;
 using GarteTo.Examples.Olap.Controls;
-using GarteTo.Examples.Olap.Utilites;
 
 namespace GarteTo.Examples.Olap.Expressions {
 	public partial class ExpressionsControl : UserControl {
@@ -17,7 +16,7 @@ namespace GarteTo.Examples.Olap.Expressions {
 			base.OnLoad(e);
 
 			// The connection string is set here, before Fill, since the designer leaves it empty.
-			salesConnection.ConnectionString = Utilites.Utilites.GetNorthWindConnectionString();
+			salesConnection.ConnectionString = Utilites.GetNorthWindConnectionString();
 
 			salesAdapter.Fill(dataSet, "Sales");
 

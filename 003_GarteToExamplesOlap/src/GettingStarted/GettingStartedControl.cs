@@ -2,12 +2,13 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Data.Common;
-using System.Data.OleDb;
+using Jet.OleDb;
 using System.Drawing;
 using System.Windows.Forms;
 using GarteTo.Olap;
 using GarteTo.Examples.Olap.Controls;
 using GarteTo.Olap.Windows.Forms;
+using DataCubeGrid = GarteTo.Examples.Olap.Controls.DataCubeGrid;
 using System.Globalization;
 
 

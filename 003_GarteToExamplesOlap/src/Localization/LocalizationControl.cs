@@ -6,9 +6,10 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using System.IO;
-using System.Data.OleDb;
+using Jet.OleDb;
 
 using GarteTo.Olap.Windows.Forms;
+using DataCubeGrid = GarteTo.Examples.Olap.Controls.DataCubeGrid;
 using ComponentFactory.Krypton.Toolkit;
 using GarteTo.Examples.Olap.Controls;
 using GarteTo.Framework;
@@ -111,9 +112,9 @@ namespace GarteTo.Examples.Olap.Localization
             this.dataColumn5 = new System.Data.DataColumn();
             this.dataColumn6 = new System.Data.DataColumn();
             this.dataColumn9 = new System.Data.DataColumn();
-            this.salesAdapter = new System.Data.OleDb.OleDbDataAdapter();
-            this.selectCommand = new System.Data.OleDb.OleDbCommand();
-            this.salesConnection = new System.Data.OleDb.OleDbConnection();
+            this.salesAdapter = new Jet.OleDb.OleDbDataAdapter();
+            this.selectCommand = new Jet.OleDb.OleDbCommand();
+            this.salesConnection = new Jet.OleDb.OleDbConnection();
             this.salesDataCube = new GarteTo.Olap.DataCube();
             this.panel1 = new System.Windows.Forms.Panel();
             this.groupBox1 = new ComponentFactory.Krypton.Toolkit.KryptonGroupBox();

@@ -52,9 +52,9 @@ namespace GarteTo.Examples.Olap.Printing
             this.countryDataColumn = new System.Data.DataColumn();
             this.quantityDataColumn = new System.Data.DataColumn();
             this.priceDataColumn = new System.Data.DataColumn();
-            this.connection = new System.Data.OleDb.OleDbConnection();
-            this.purchasesAdapter = new System.Data.OleDb.OleDbDataAdapter();
-            this.oleDbSelectCommand2 = new System.Data.OleDb.OleDbCommand();
+            this.connection = new Jet.OleDb.OleDbConnection();
+            this.purchasesAdapter = new Jet.OleDb.OleDbDataAdapter();
+            this.oleDbSelectCommand2 = new Jet.OleDb.OleDbCommand();
             this.purchasesDataCube = new GarteTo.Olap.DataCube();
             this.groupBox4 = new ComponentFactory.Krypton.Toolkit.KryptonGroupBox();
             this.dataCubeGrid1 = new GarteTo.Examples.Olap.Controls.DataCubeGrid();
@@ -378,12 +378,12 @@ namespace GarteTo.Examples.Olap.Printing
         private System.Data.DataColumn countryDataColumn;
         private System.Data.DataColumn quantityDataColumn;
         private System.Data.DataColumn priceDataColumn;
-        private System.Data.OleDb.OleDbCommand oleDbSelectCommand2;
-        private System.Data.OleDb.OleDbDataAdapter purchasesAdapter;
+        private Jet.OleDb.OleDbCommand oleDbSelectCommand2;
+        private Jet.OleDb.OleDbDataAdapter purchasesAdapter;
         private GarteTo.Olap.DataCube purchasesDataCube;
         private ComponentFactory.Krypton.Toolkit.KryptonGroupBox groupBox4;
         private GarteTo.Examples.Olap.Controls.DataCubeGrid dataCubeGrid1;
-        private System.Data.OleDb.OleDbConnection connection;
+        private Jet.OleDb.OleDbConnection connection;
         private ComponentFactory.Krypton.Toolkit.KryptonGroupBox groupBox1;
         private ComponentFactory.Krypton.Toolkit.KryptonButton printButton;
         private ComponentFactory.Krypton.Toolkit.KryptonButton toExcelButton;

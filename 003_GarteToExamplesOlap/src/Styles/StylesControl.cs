@@ -2,16 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
-using System.Data.OleDb;
+using Jet.OleDb;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using GarteTo.Examples.Olap.Controls;
 using GarteTo.Framework.Localization;
 using GarteTo.Olap;
-using GarteTo.Examples.Olap.ContextSamples;
 using ComponentFactory.Krypton.Toolkit;
 using GarteTo.Olap.Windows.Forms;
+using DataCubeGrid = GarteTo.Examples.Olap.Controls.DataCubeGrid;
 
 namespace GarteTo.Examples.Olap.Styles
 {
@@ -157,9 +157,9 @@ namespace GarteTo.Examples.Olap.Styles
             this.countrySalesDataColumn = new System.Data.DataColumn();
             this.quantitySalesDataColumn = new System.Data.DataColumn();
             this.unitPriceSalesDataColumn = new System.Data.DataColumn();
-            this.salesAdapter = new System.Data.OleDb.OleDbDataAdapter();
-            this.oleDbSelectCommand1 = new System.Data.OleDb.OleDbCommand();
-            this.connection = new System.Data.OleDb.OleDbConnection();
+            this.salesAdapter = new Jet.OleDb.OleDbDataAdapter();
+            this.oleDbSelectCommand1 = new Jet.OleDb.OleDbCommand();
+            this.connection = new Jet.OleDb.OleDbConnection();
             this.salesDataCube = new GarteTo.Olap.DataCube();
             this.groupBox4 = new ComponentFactory.Krypton.Toolkit.KryptonGroupBox();
             this.dataCubeGrid1 = new GarteTo.Examples.Olap.Controls.DataCubeGrid();

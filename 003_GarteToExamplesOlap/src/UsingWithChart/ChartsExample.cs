@@ -24,9 +24,9 @@ namespace GarteTo.Examples.Olap.UsingWithChart
     public class ChartsExample : UserControl
     {
         private DataCube salesDataCube;
-        private System.Data.OleDb.OleDbDataAdapter salesAdapter;
-        private System.Data.OleDb.OleDbCommand selectCommand;
-        private System.Data.OleDb.OleDbConnection salesConnection;
+        private Jet.OleDb.OleDbDataAdapter salesAdapter;
+        private Jet.OleDb.OleDbCommand selectCommand;
+        private Jet.OleDb.OleDbConnection salesConnection;
         private DataSet dataSet;
         private DataTable sales;
         private DataColumn categoryNameColumn;
@@ -38,18 +38,18 @@ namespace GarteTo.Examples.Olap.UsingWithChart
         private DataColumn orderDateColumn;
         private DataColumn cityDataColumn;
         private DataColumn countryDataColumn;
-        private DataCubeView dataCubeViewXSlice;
-        private DataCubeView dataCubeViewYSlice;
+        private GarteTo.Olap.DataCubeView dataCubeViewXSlice;
+        private GarteTo.Olap.DataCubeView dataCubeViewYSlice;
         private ChartDataSource chartDataSource1;
         private ChartDataSource cubeDataSource;
         private GarteTo.Examples.Olap.Controls.DataCubeGrid dataCubeGrid1;
         private Splitter splitter1;
         private ComponentFactory.Krypton.Toolkit.KryptonGroupBox groupBox1;
         private ComponentFactory.Krypton.Toolkit.KryptonGroupBox groupBox3;
-        private GarteTo.Examples.Olap.Controls.ChartViewer chartViewerXSlice;
+        private GarteTo.Examples.Charts.Controls.ChartViewer chartViewerXSlice;
         private Splitter splitter2;
         private ComponentFactory.Krypton.Toolkit.KryptonGroupBox groupBox2;
-        private GarteTo.Examples.Olap.Controls.ChartViewer chartViewerYSlice;
+        private GarteTo.Examples.Charts.Controls.ChartViewer chartViewerYSlice;
         private LocalizationProvider lp;
         private BindingSource salesBindingSource;
         private BindingSource bindingSource1;
@@ -111,9 +111,9 @@ namespace GarteTo.Examples.Olap.UsingWithChart
 			this.orderDateColumn = new System.Data.DataColumn();
 			this.cityDataColumn = new System.Data.DataColumn();
 			this.countryDataColumn = new System.Data.DataColumn();
-			this.salesAdapter = new System.Data.OleDb.OleDbDataAdapter();
-			this.selectCommand = new System.Data.OleDb.OleDbCommand();
-			this.salesConnection = new System.Data.OleDb.OleDbConnection();
+			this.salesAdapter = new Jet.OleDb.OleDbDataAdapter();
+			this.selectCommand = new Jet.OleDb.OleDbCommand();
+			this.salesConnection = new Jet.OleDb.OleDbConnection();
 			this.cubeDataSource = new GarteTo.Charts.Windows.Forms.ChartDataSource(this.components);
 			this.dataCubeViewXSlice = new GarteTo.Olap.DataCubeView(this.components);
 			this.chartDataSource1 = new GarteTo.Charts.Windows.Forms.ChartDataSource(this.components);
@@ -122,10 +122,10 @@ namespace GarteTo.Examples.Olap.UsingWithChart
 			this.splitter1 = new System.Windows.Forms.Splitter();
 			this.groupBox1 = new ComponentFactory.Krypton.Toolkit.KryptonGroupBox();
 			this.groupBox3 = new ComponentFactory.Krypton.Toolkit.KryptonGroupBox();
-			this.chartViewerXSlice = new GarteTo.Examples.Olap.Controls.ChartViewer();
+			this.chartViewerXSlice = new GarteTo.Examples.Charts.Controls.ChartViewer();
 			this.splitter2 = new System.Windows.Forms.Splitter();
 			this.groupBox2 = new ComponentFactory.Krypton.Toolkit.KryptonGroupBox();
-			this.chartViewerYSlice = new GarteTo.Examples.Olap.Controls.ChartViewer();
+			this.chartViewerYSlice = new GarteTo.Examples.Charts.Controls.ChartViewer();
 			this.lp = new GarteTo.Framework.Localization.LocalizationProvider(this.components);
 			this.chartDataSource2 = new GarteTo.Charts.Windows.Forms.ChartDataSource(this.components);
 			this.chartDataSource3 = new GarteTo.Charts.Windows.Forms.ChartDataSource(this.components);
@@ -308,7 +308,7 @@ namespace GarteTo.Examples.Olap.UsingWithChart
 			// 
 			this.dataCubeViewXSlice.DataCube = this.salesDataCube;
 			this.lp.SetLocalization(this.dataCubeViewXSlice, new GarteTo.Framework.Localization.LocalizationBindCollection(this.lp, ((System.Collections.IList)(new GarteTo.Framework.Localization.LocalizationBind[] {}))));
-			this.dataCubeViewXSlice.PrimaryDimension = GarteTo.Olap.ViewDimension.X;
+			this.dataCubeViewXSlice.PrimaryDimension = GarteTo.Olap.ViewDimension.XDimension;
 			this.dataCubeViewXSlice.ListChanged += new System.ComponentModel.ListChangedEventHandler(this.dataCubeViewXSlice_ListChanged);
 			// 
 			// chartDataSource1
@@ -321,7 +321,7 @@ namespace GarteTo.Examples.Olap.UsingWithChart
 			// 
 			this.dataCubeViewYSlice.DataCube = this.salesDataCube;
 			this.lp.SetLocalization(this.dataCubeViewYSlice, new GarteTo.Framework.Localization.LocalizationBindCollection(this.lp, ((System.Collections.IList)(new GarteTo.Framework.Localization.LocalizationBind[] {}))));
-			this.dataCubeViewYSlice.PrimaryDimension = GarteTo.Olap.ViewDimension.Y;
+			this.dataCubeViewYSlice.PrimaryDimension = GarteTo.Olap.ViewDimension.YDimension;
 			this.dataCubeViewYSlice.ListChanged += new System.ComponentModel.ListChangedEventHandler(this.dataCubeViewYSlice_ListChanged);
 			// 
 			// dataCubeGrid1

@@ -3,11 +3,14 @@ using System.Collections;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Windows.Forms;
+using GarteTo.Framework.Data;
 
 namespace GarteTo.Charts.Windows.Forms
 {
     public class ChartDataSource : Component
     {
+        private object dataSource;
+
         public ChartDataSource(IContainer container)
         {
             if (container != null)
@@ -24,18 +27,26 @@ namespace GarteTo.Charts.Windows.Forms
         /// A DataTable or DataView (read through its rows' views), a BindingSource, any other
         /// list source or an enumeration of objects.
         /// </summary>
-        public object DataSource { get; set; }
+        public object DataSource
+        {
+            get { return dataSource; }
+            set
+            {
+                dataSource = value;
+                ListSource.Watch(value);
+            }
+        }
 
         public string DataSourceName { get; set; }
+
+        public string DataMember { get; set; }
 
         /// <summary>
         /// The items the series bind to: the list the source and its DataMember lead to.
         /// </summary>
         public IEnumerable GetItems()
         {
-            if (DataSource == null)
-                return null;
-            return ListBindingHelper.GetList(DataSource, null) as IEnumerable;
+            return ListSource.GetItems(DataSource, DataMember);
         }
     }
 

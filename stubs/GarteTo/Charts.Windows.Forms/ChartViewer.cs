@@ -47,7 +47,7 @@ namespace GarteTo.Charts.Windows.Forms
         public Chart Chart
         {
             get { return chart; }
-            private set
+            set
             {
                 if (chart != null)
                     chart.Changed -= chart_Changed;

@@ -21,6 +21,13 @@ namespace GarteTo.Charts
 
         public Fill Fill { get; set; }
 
+        public object Bevel { get; set; }
+        public int GridStep { get; set; }
+        public Unit MeasureUnit { get; set; }
+        public object Parent { get; set; }
+        public bool Smooth { get; set; }
+        public object StyleProvider { get; set; }
+
         public bool ShowLegend { get; set; }
 
         public List<Title> Titles

@@ -42,4 +42,21 @@ namespace GarteTo.Framework.Drawing
             return new LinearGradientBrush(bounds, StartColor, EndColor, Angle);
         }
     }
+
+    /// <summary>
+    /// A measure unit: its name, its short name and how many of it make a document unit.
+    /// </summary>
+    public class Unit
+    {
+        public Unit(string name, string shortName, float factor)
+        {
+            Name = name;
+            ShortName = shortName;
+            Factor = factor;
+        }
+
+        public string Name { get; private set; }
+        public string ShortName { get; private set; }
+        public float Factor { get; private set; }
+    }
 }

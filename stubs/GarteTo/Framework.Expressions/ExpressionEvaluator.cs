@@ -20,6 +20,14 @@ namespace GarteTo.Framework.Expressions
     }
 
     /// <summary>
+    /// A function that expressions may call by the name it is registered under.
+    /// </summary>
+    public interface IFunction
+    {
+        object Evaluate(string name, params object[] prms);
+    }
+
+    /// <summary>
     /// Evaluates an expression against one data item: field paths (Name, Works.HourSpent), numbers,
     /// "strings", + - * / with parentheses, and function calls such as getYear(Date).
     /// </summary>
@@ -28,8 +36,27 @@ namespace GarteTo.Framework.Expressions
         private static readonly Dictionary<string, Func<object[], object>> functions =
             new Dictionary<string, Func<object[], object>>(StringComparer.OrdinalIgnoreCase)
             {
-                { "getYear", args => Convert.ToDateTime(args[0]).Year }
+                { "getYear", args => Convert.ToDateTime(args[0]).Year },
+                { "getMonth", args => Convert.ToDateTime(args[0]).Month },
+                { "getQuarter", args => (Convert.ToDateTime(args[0]).Month - 1) / 3 + 1 },
+                { "SubString", args => SubString(Convert.ToString(args[0]), Convert.ToInt32(args[1]), Convert.ToInt32(args[2])) }
             };
+
+        /// <summary>
+        /// The part of text from start (counted from 0), at most length characters long.
+        /// </summary>
+        private static string SubString(string text, int start, int length)
+        {
+            return start >= text.Length ? "" : text.Substring(start, Math.Min(length, text.Length - start));
+        }
+
+        /// <summary>
+        /// Makes the function callable by name in every expression.
+        /// </summary>
+        public static void RegisterFunction(string name, IFunction function)
+        {
+            functions[name] = args => function.Evaluate(name, args);
+        }
 
         public static object Evaluate(string expression, object item)
         {
@@ -42,8 +69,8 @@ namespace GarteTo.Framework.Expressions
         }
 
         /// <summary>
-        /// Reads a field of a DataRow, or a property of any other item (a DataRowView's columns
-        /// are its properties). DBNull becomes null.
+        /// Reads a field of a DataRow or of a dictionary of fields, or a property of any other item
+        /// (a DataRowView's columns are its properties). DBNull becomes null.
         /// </summary>
         public static object GetField(object item, string name)
         {
@@ -51,7 +78,14 @@ namespace GarteTo.Framework.Expressions
                 return null;
             object value;
             DataRow row = item as DataRow;
-            if (row != null)
+            System.Collections.IDictionary fields = item as System.Collections.IDictionary;
+            if (fields != null)
+            {
+                if (!fields.Contains(name))
+                    throw new CalculateException("Unknown field: " + name);
+                value = fields[name];
+            }
+            else if (row != null)
             {
                 if (!row.Table.Columns.Contains(name))
                     throw new CalculateException("Unknown field: " + name);

@@ -30,10 +30,19 @@ namespace GarteTo.Framework.Localization
             set { currentLanguage = value ?? defaultLanguage; }
         }
 
+        /// <summary>
+        /// Adds the file's strings; a later file's string replaces an earlier one's.
+        /// </summary>
+        public void AddLocalizationFile(LocalizationFile file)
+        {
+            foreach (KeyValuePair<string, string> text in file.Strings)
+                strings[text.Key] = text.Value;
+        }
+
         public string GetString(string section, string key, string defaultText)
         {
             string text;
-            return strings.TryGetValue(section + "\n" + key, out text) ? text : defaultText;
+            return strings.TryGetValue(LocalizationFile.Key(section, key), out text) ? text : defaultText;
         }
     }
 }

@@ -1,0 +1,230 @@
+// Stand-in for the product library's cube exports and printing: each writes the cube's pivot table
+// in the plainest form of its format.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using GarteTo.Olap.Export.Pdf;
+
+namespace GarteTo.Olap
+{
+    public partial class DataCube
+    {
+        internal StyleSheet GetStyleSheet()
+        {
+            return StyleSheet ?? StyleSheet.GetStyles()[0];
+        }
+
+        /// <summary>
+        /// The style sheet's style for the kind of cell: grand totals, other totals, members,
+        /// captions, and facts by row.
+        /// </summary>
+        internal CellStyle GetStyle(CellInfo cell)
+        {
+            StyleSheet sheet = GetStyleSheet();
+            bool grandTotal = (cell.XFieldItem != null && cell.XFieldItem.Parent == null) || (cell.YFieldItem != null && cell.YFieldItem.Parent == null);
+            switch (cell.CellType)
+            {
+                case CellType.TableCaption:
+                    return sheet.TableCaptionStyle;
+                case CellType.FieldCaption:
+                    return sheet.FieldCaptionStyle;
+                case CellType.XDimension:
+                    return grandTotal ? sheet.MainTotalStyle : cell.IsTotal ? sheet.TotalStyle : sheet.XDimensionStyle;
+                case CellType.YDimension:
+                    return grandTotal ? sheet.MainTotalStyle : cell.IsTotal ? sheet.TotalStyle : sheet.YDimensionStyle;
+                default:
+                    return grandTotal ? sheet.MainTotalStyle : cell.IsTotal ? sheet.GroupTotalStyle
+                        : cell.Row % 2 == 0 ? sheet.EvenRowFactStyle : sheet.OddRowFactStyle;
+            }
+        }
+
+        private IEnumerable<IGrouping<int, CellInfo>> TableRows(out int columnCount)
+        {
+            int rowCount;
+            return BuildTable(out rowCount, out columnCount).OrderBy(c => c.Column).GroupBy(c => c.Row).OrderBy(r => r.Key).ToList();
+        }
+
+        public void ExportToHtml(string fileName)
+        {
+            int columnCount;
+            StringBuilder html = new StringBuilder();
+            html.Append("<html><head><meta charset=\"utf-8\"><title>").Append(WebUtility.HtmlEncode(Caption)).Append("</title></head><body>\n");
+            if (!string.IsNullOrEmpty(Header))
+                html.Append("<p>").Append(WebUtility.HtmlEncode(Header)).Append("</p>\n");
+            html.Append("<table border=\"1\" cellspacing=\"0\">\n");
+            foreach (IGrouping<int, CellInfo> row in TableRows(out columnCount))
+            {
+                html.Append("<tr>");
+                foreach (CellInfo cell in row)
+                    html.AppendFormat("<td rowspan=\"{0}\" colspan=\"{1}\"{2}>{3}</td>", cell.RowSpan, cell.ColumnSpan,
+                        cell.CellType == CellType.Fact ? " align=\"right\"" : "", WebUtility.HtmlEncode(cell.Text));
+                html.Append("</tr>\n");
+            }
+            html.Append("</table>\n");
+            if (!string.IsNullOrEmpty(Footer))
+                html.Append("<p>").Append(WebUtility.HtmlEncode(Footer)).Append("</p>\n");
+            File.WriteAllText(fileName, html.Append("</body></html>\n").ToString(), Encoding.UTF8);
+        }
+
+        /// <summary>
+        /// An Excel XML spreadsheet: one worksheet, facts as numbers, spans as merged cells.
+        /// </summary>
+        public void ExportToExcel(string fileName)
+        {
+            XNamespace ss = "urn:schemas-microsoft-com:office:spreadsheet";
+            int columnCount;
+            XElement table = new XElement(ss + "Table");
+            foreach (IGrouping<int, CellInfo> row in TableRows(out columnCount))
+            {
+                XElement line = new XElement(ss + "Row", new XAttribute(ss + "Index", row.Key + 1));
+                foreach (CellInfo cell in row)
+                {
+                    object value = cell.CellType == CellType.Fact ? GetValueByCell(cell) : null;
+                    line.Add(new XElement(ss + "Cell", new XAttribute(ss + "Index", cell.Column + 1),
+                        cell.ColumnSpan > 1 ? new XAttribute(ss + "MergeAcross", cell.ColumnSpan - 1) : null,
+                        cell.RowSpan > 1 ? new XAttribute(ss + "MergeDown", cell.RowSpan - 1) : null,
+                        new XElement(ss + "Data", new XAttribute(ss + "Type", value is double ? "Number" : "String"),
+                            value is double ? ((double)value).ToString(CultureInfo.InvariantCulture) : cell.Text)));
+                }
+                table.Add(line);
+            }
+            XDocument document = new XDocument(new XDeclaration("1.0", "utf-8", null),
+                new XProcessingInstruction("mso-application", "progid=\"Excel.Sheet\""),
+                new XElement(ss + "Workbook", new XAttribute("xmlns", ss.NamespaceName), new XAttribute(XNamespace.Xmlns + "ss", ss.NamespaceName),
+                    new XElement(ss + "Worksheet", new XAttribute(ss + "Name", string.IsNullOrEmpty(Caption) ? "Sheet1" : Caption), table)));
+            document.Save(fileName);
+        }
+
+        /// <summary>
+        /// A PDF of the table's cells, framed, in Helvetica, as many pages as its rows need.
+        /// </summary>
+        public void ExportToPdf(string fileName, PdfExportSettings settings)
+        {
+            int columnCount, rowCount;
+            List<CellInfo> cells = BuildTable(out rowCount, out columnCount);
+            float size = settings.FontSize, margin = 36, rowHeight = size * 1.8F;
+            float pageWidth = settings.Landscape ? 842 : 595, pageHeight = settings.Landscape ? 595 : 842;
+            float[] widths = new float[columnCount];
+            foreach (CellInfo cell in cells.Where(c => c.ColumnSpan == 1))
+                widths[cell.Column] = Math.Max(widths[cell.Column], (cell.Text ?? "").Length * size * 0.55F + 6);
+            float scale = Math.Min(1, (pageWidth - 2 * margin) / Math.Max(1, widths.Sum()));
+            int rowsPerPage = (int)((pageHeight - 2 * margin) / rowHeight);
+            List<string> pages = new List<string>();
+            for (int first = 0; first < rowCount; first += rowsPerPage)
+            {
+                StringBuilder content = new StringBuilder();
+                foreach (CellInfo cell in cells.Where(c => c.Row >= first && c.Row < first + rowsPerPage))
+                {
+                    float x = margin + widths.Take(cell.Column).Sum() * scale, width = widths.Skip(cell.Column).Take(cell.ColumnSpan).Sum() * scale;
+                    float height = Math.Min(cell.RowSpan, first + rowsPerPage - cell.Row) * rowHeight;
+                    float y = pageHeight - margin - (cell.Row - first) * rowHeight - height;
+                    content.AppendFormat(CultureInfo.InvariantCulture, "{0:0.##} {1:0.##} {2:0.##} {3:0.##} re S\n", x, y, width, height);
+                    string text = (cell.Text ?? "").Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)");
+                    content.AppendFormat(CultureInfo.InvariantCulture, "BT /F1 {0:0.##} Tf {1:0.##} {2:0.##} Td ({3}) Tj ET\n",
+                        size * scale, x + 3, y + height - rowHeight + size * 0.6F, text);
+                }
+                pages.Add(content.ToString());
+            }
+            List<string> objects = new List<string>
+            {
+                "<< /Type /Catalog /Pages 2 0 R >>",
+                "<< /Type /Pages /Kids [" + string.Join(" ", pages.Select((p, i) => (4 + 2 * i) + " 0 R")) + "] /Count " + pages.Count + " >>",
+                "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica /Encoding /WinAnsiEncoding >>"
+            };
+            for (int i = 0; i < pages.Count; i++)
+            {
+                objects.Add(string.Format(CultureInfo.InvariantCulture, "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 {0} {1}] /Resources << /Font << /F1 3 0 R >> >> /Contents {2} 0 R >>",
+                    pageWidth, pageHeight, 5 + 2 * i));
+                objects.Add("<< /Length " + pages[i].Length + " >>\nstream\n" + pages[i] + "endstream");
+            }
+            StringBuilder pdf = new StringBuilder("%PDF-1.4\n");
+            List<int> offsets = new List<int>();
+            for (int i = 0; i < objects.Count; i++)
+            {
+                offsets.Add(pdf.Length);
+                pdf.Append(i + 1).Append(" 0 obj\n").Append(objects[i]).Append("\nendobj\n");
+            }
+            int xref = pdf.Length;
+            pdf.Append("xref\n0 ").Append(objects.Count + 1).Append("\n0000000000 65535 f \n");
+            foreach (int offset in offsets)
+                pdf.Append(offset.ToString("D10")).Append(" 00000 n \n");
+            pdf.Append("trailer\n<< /Size ").Append(objects.Count + 1).Append(" /Root 1 0 R >>\nstartxref\n").Append(xref).Append("\n%%EOF\n");
+            File.WriteAllBytes(fileName, Encoding.GetEncoding(28591).GetBytes(pdf.ToString()));
+        }
+
+        private PrintDocument CreatePrintDocument(DataCubePrintSettings settings)
+        {
+            int rowCount, columnCount;
+            List<CellInfo> cells = BuildTable(out rowCount, out columnCount);
+            int firstDataRow = cells.Where(c => c.CellType == CellType.Fact || c.CellType == CellType.YDimension).Select(c => c.Row).DefaultIfEmpty(rowCount).Min();
+            StyleSheet sheet = GetStyleSheet();
+            PrintDocument document = new PrintDocument { DocumentName = Caption };
+            int next = 0;
+            document.BeginPrint += delegate { next = 0; };
+            document.PrintPage += (sender, e) =>
+            {
+                Graphics g = e.Graphics;
+                float[] widths = new float[columnCount];
+                foreach (CellInfo cell in cells.Where(c => c.ColumnSpan == 1))
+                    widths[cell.Column] = Math.Max(widths[cell.Column], g.MeasureString(cell.Text ?? "", GetStyle(cell).Font).Width + 8);
+                float scale = Math.Min(1, e.MarginBounds.Width / Math.Max(1, widths.Sum()));
+                g.TranslateTransform(e.MarginBounds.Left, e.MarginBounds.Top);
+                g.ScaleTransform(scale, scale);
+                float rowHeight = 20, y = 0, bottom = e.MarginBounds.Height / scale;
+                // Rows repeated on this page: the title, then the field captions and X members.
+                List<int> rows = new List<int>();
+                if (next == 0 || settings.TitleOnEveryPage)
+                    rows.Add(0);
+                if (next == 0 || settings.FieldCaptionsOnEveryPage)
+                    rows.AddRange(Enumerable.Range(1, Math.Max(0, firstDataRow - 1)));
+                if (next == 0)
+                    next = firstDataRow;
+                int fitting = (int)((bottom - rows.Count * rowHeight) / rowHeight);
+                rows.AddRange(Enumerable.Range(next, Math.Max(1, Math.Min(fitting, rowCount - next))));
+                next = rows[rows.Count - 1] + 1;
+                foreach (int row in rows)
+                {
+                    foreach (CellInfo cell in cells.Where(c => c.Row == row))
+                    {
+                        RectangleF bounds = new RectangleF(widths.Take(cell.Column).Sum(), y, widths.Skip(cell.Column).Take(cell.ColumnSpan).Sum(),
+                            Math.Min(cell.RowSpan, rows.Count - rows.IndexOf(row)) * rowHeight);
+                        CellStyle style = GetStyle(cell);
+                        if (!settings.IgnoreColors && !style.BackColor.IsEmpty)
+                            using (Brush back = new SolidBrush(style.BackColor))
+                                g.FillRectangle(back, bounds);
+                        using (Brush fore = new SolidBrush(settings.IgnoreColors || style.ForeColor.IsEmpty ? Color.Black : style.ForeColor))
+                            g.DrawString(cell.Text ?? "", style.Font, fore, bounds.X + 3, bounds.Y + 3);
+                        g.DrawRectangle(Pens.Gray, bounds.X, bounds.Y, bounds.Width, bounds.Height);
+                    }
+                    y += rowHeight;
+                }
+                e.HasMorePages = next < rowCount;
+            };
+            return document;
+        }
+
+        /// <summary>
+        /// Shows the pages as printed, scaled to the page width: Y members stay on every page.
+        /// </summary>
+        public void PrintPreview(DataCubePrintSettings settings)
+        {
+            using (PrintPreviewDialog preview = new PrintPreviewDialog { Document = CreatePrintDocument(settings) })
+                preview.ShowDialog();
+        }
+
+        internal void Print(DataCubePrintSettings settings)
+        {
+            using (PrintDialog dialog = new PrintDialog { Document = CreatePrintDocument(settings) })
+                if (dialog.ShowDialog() == DialogResult.OK)
+                    dialog.Document.Print();
+        }
+    }
+}
