@@ -105,6 +105,7 @@ namespace GarteTo.Examples.Olap {
             // SelectLanguage has no selection to restore.
             if(Language.CurrentLanguage == Language.DefaultLanguage) {
                 SelectLanguage();                
+                Localize();
             }
             this.lp.Localize();
             base.OnLoad(e);

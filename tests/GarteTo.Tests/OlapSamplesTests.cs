@@ -47,6 +47,21 @@ namespace GarteTo.Tests
             return sample.Controls.Find("dataCubeGrid1", true).OfType<GarteTo.Examples.Olap.Controls.DataCubeGrid>().Single();
         }
 
+        /// <summary>
+        /// The library grid's table, which the grids paint and the user clicks.
+        /// </summary>
+        internal static Control Table(Control sample)
+        {
+            return sample.Controls.Find("dataCubeGrid1", true).OfType<GarteTo.Olap.Windows.Forms.DataCubeGrid>().Single()
+                .Controls.OfType<ScrollableControl>().Single(c => !(c is ToolStrip));
+        }
+
+        internal static void Repaint(Control sample)
+        {
+            Table(sample).Invalidate();
+            Application.DoEvents();
+        }
+
         internal static DataCubeView Slice(DataCube cube, ViewDimension dimension)
         {
             return new DataCubeView(null) { DataCube = cube, PrimaryDimension = dimension };
@@ -87,8 +102,7 @@ namespace GarteTo.Tests
                 var grid = Grid(sample);
                 var drawn = new List<Tuple<CellInfo, CellStyle>>();
                 grid.DrawCell += (sender, e) => drawn.Add(Tuple.Create(e.CellInfo, e.CellStyle));
-                grid.Invalidate(true);
-                Application.DoEvents();
+                Repaint(sample);
 
                 var facts = drawn.Where(d => d.Item1.CellType == CellType.Fact && grid.Source.GetValueByCell(d.Item1) != null).ToList();
                 Assert.Contains(facts, d => (double)grid.Source.GetValueByCell(d.Item1) > 100);

@@ -373,7 +373,7 @@ namespace GarteTo.Olap
             if (!value.HasValue)
                 return "";
             return fact.ShowAsPercent ? value.Value.ToString("0.##", CultureInfo.CurrentCulture) + " %"
-                : value.Value.ToString("#,0.##", CultureInfo.CurrentCulture);
+                : value.Value.ToString(Math.Abs(value.Value) < 1 ? "0.####" : "#,0.##", CultureInfo.CurrentCulture);
         }
 
         /// <summary>

@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Globalization;
 using System.IO;
@@ -160,26 +161,28 @@ namespace GarteTo.Olap
             File.WriteAllBytes(fileName, Encoding.GetEncoding(28591).GetBytes(pdf.ToString()));
         }
 
-        private PrintDocument CreatePrintDocument(DataCubePrintSettings settings)
+        /// <summary>
+        /// Draws the pages of the table, one each call, scaled to the page width. The title row
+        /// and the caption and X member rows start the first page, and every page as the
+        /// settings say; colours are the style sheet's unless ignored. Returns whether more pages
+        /// follow.
+        /// </summary>
+        private Func<Graphics, Rectangle, bool> CreatePageWriter(DataCubePrintSettings settings)
         {
             int rowCount, columnCount;
             List<CellInfo> cells = BuildTable(out rowCount, out columnCount);
             int firstDataRow = cells.Where(c => c.CellType == CellType.Fact || c.CellType == CellType.YDimension).Select(c => c.Row).DefaultIfEmpty(rowCount).Min();
-            StyleSheet sheet = GetStyleSheet();
-            PrintDocument document = new PrintDocument { DocumentName = Caption };
             int next = 0;
-            document.BeginPrint += delegate { next = 0; };
-            document.PrintPage += (sender, e) =>
+            return (g, margins) =>
             {
-                Graphics g = e.Graphics;
                 float[] widths = new float[columnCount];
                 foreach (CellInfo cell in cells.Where(c => c.ColumnSpan == 1))
                     widths[cell.Column] = Math.Max(widths[cell.Column], g.MeasureString(cell.Text ?? "", GetStyle(cell).Font).Width + 8);
-                float scale = Math.Min(1, e.MarginBounds.Width / Math.Max(1, widths.Sum()));
-                g.TranslateTransform(e.MarginBounds.Left, e.MarginBounds.Top);
+                float scale = Math.Min(1, margins.Width / Math.Max(1, widths.Sum()));
+                GraphicsState state = g.Save();
+                g.TranslateTransform(margins.Left, margins.Top);
                 g.ScaleTransform(scale, scale);
-                float rowHeight = 20, y = 0, bottom = e.MarginBounds.Height / scale;
-                // Rows repeated on this page: the title, then the field captions and X members.
+                float rowHeight = 20, y = 0, bottom = margins.Height / scale;
                 List<int> rows = new List<int>();
                 if (next == 0 || settings.TitleOnEveryPage)
                     rows.Add(0);
@@ -206,9 +209,31 @@ namespace GarteTo.Olap
                     }
                     y += rowHeight;
                 }
-                e.HasMorePages = next < rowCount;
+                g.Restore(state);
+                return next < rowCount;
             };
-            return document;
+        }
+
+        /// <summary>
+        /// The pages as printed on A4 at 100 dots per inch, each drawn on a bitmap: the preview
+        /// needs no printer.
+        /// </summary>
+        internal List<Bitmap> GetPreviewPages(DataCubePrintSettings settings)
+        {
+            Func<Graphics, Rectangle, bool> writePage = CreatePageWriter(settings);
+            List<Bitmap> pages = new List<Bitmap>();
+            bool more = true;
+            while (more)
+            {
+                Bitmap page = new Bitmap(827, 1169);
+                using (Graphics g = Graphics.FromImage(page))
+                {
+                    g.Clear(Color.White);
+                    more = writePage(g, new Rectangle(80, 80, 667, 1009));
+                }
+                pages.Add(page);
+            }
+            return pages;
         }
 
         /// <summary>
@@ -216,15 +241,27 @@ namespace GarteTo.Olap
         /// </summary>
         public void PrintPreview(DataCubePrintSettings settings)
         {
-            using (PrintPreviewDialog preview = new PrintPreviewDialog { Document = CreatePrintDocument(settings) })
+            using (Form preview = new Form { Text = "Print preview - " + Caption, ClientSize = new Size(880, 700), StartPosition = FormStartPosition.CenterScreen })
+            {
+                FlowLayoutPanel pages = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false, BackColor = Color.Gray };
+                foreach (Bitmap page in GetPreviewPages(settings))
+                    pages.Controls.Add(new PictureBox { Image = page, SizeMode = PictureBoxSizeMode.AutoSize, Margin = new Padding(10) });
+                preview.Controls.Add(pages);
                 preview.ShowDialog();
+            }
         }
 
+        /// <summary>
+        /// Prints the pages on the printer the user picks.
+        /// </summary>
         internal void Print(DataCubePrintSettings settings)
         {
-            using (PrintDialog dialog = new PrintDialog { Document = CreatePrintDocument(settings) })
+            Func<Graphics, Rectangle, bool> writePage = CreatePageWriter(settings);
+            PrintDocument document = new PrintDocument { DocumentName = Caption };
+            document.PrintPage += (sender, e) => e.HasMorePages = writePage(e.Graphics, e.MarginBounds);
+            using (PrintDialog dialog = new PrintDialog { Document = document })
                 if (dialog.ShowDialog() == DialogResult.OK)
-                    dialog.Document.Print();
+                    document.Print();
         }
     }
 }
