@@ -14,3 +14,8 @@ namespace GarteTo.Framework.Chart.ColorScheme
 {
     internal static class NamespacePlaceholder { }
 }
+
+namespace GarteTo.Reporting.Rendering
+{
+    internal static class NamespacePlaceholder { }
+}
