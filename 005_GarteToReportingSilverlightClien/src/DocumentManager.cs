@@ -299,6 +299,7 @@ namespace GarteTo.Reporting.Silverlight.Client
                 byte[] bytes = e.Result.ThumbnailImage;
                 MemoryStream memoryStream = new MemoryStream(); 
                 memoryStream.Write(bytes, 0, bytes.Length); 
+                memoryStream.Position = 0;
 
                 BitmapImage bitmapImage = new BitmapImage(); 
                 bitmapImage.SetSource(memoryStream); 
