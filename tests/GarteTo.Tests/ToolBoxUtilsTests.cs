@@ -1,19 +1,27 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using ToolBoxUtils;
 using Xunit;
 
 namespace GarteTo.Tests
 {
     public class ToolBoxUtilsTests
     {
-        // Mono writes EventLog entries as files under this folder, one per entry.
+        // Mono writes EventLog entries as files under this folder, one per entry. Main ends with
+        // Application.Exit, whose quit would end the next message loop of this process, so the
+        // program runs in a process of its own, as it does when started.
         static string[] RunInstall(params string[] args)
         {
             string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-            Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + folder);
-            Install.Main(args);
+            var start = new ProcessStartInfo("mono", string.Join(" ", new[] { Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ToolBoxUtils.exe") }.Concat(args).Select(a => "\"" + a + "\"")));
+            start.UseShellExecute = false;
+            start.EnvironmentVariables["MONO_EVENTLOG_TYPE"] = "local:" + folder;
+            using (Process process = Process.Start(start))
+            {
+                process.WaitForExit();
+                Assert.Equal(0, process.ExitCode);
+            }
             string logs = Path.Combine(folder, "Application");
             return Directory.Exists(logs)
                 ? Directory.GetFiles(logs).OrderBy(f => f).Select(File.ReadAllText).ToArray()
