@@ -320,7 +320,7 @@ namespace GarteTo.Reporting.Silverlight.Client
         {
             ViewModel model = ViewManager.ViewModel;
             if ((Keyboard.Modifiers & ModifierKeys.Control) != 0)
-                model.ChangeZoom(TransformToVisual(contentLayer).Transform(e.Location), Math.Min(10, Math.Max(0.1, model.Zoom.Scale * (1 + 0.1 * e.Delta))), false);
+                model.ChangeZoom(TransformToVisual(contentLayer).Transform(e.Location), model.Zoom.Scale * (1 + 0.1 * e.Delta), false);
             else
                 model.Scroll(0, e.Delta * MouseWheelSpeed);
             e.Handled = true;

@@ -97,7 +97,7 @@ namespace GarteTo.Reporting.Silverlight.Client
         public override void MouseUp(MouseEventArgs args)
         {
             ViewModel model = ViewManager.ViewModel;
-            model.ChangeZoom(args.GetPosition(ViewManager.View.ContentLayer), Math.Min(10, Math.Max(0.1, model.Zoom.Scale * factor)), true);
+            model.ChangeZoom(args.GetPosition(ViewManager.View.ContentLayer), model.Zoom.Scale * factor, true);
         }
     }
 
@@ -145,7 +145,7 @@ namespace GarteTo.Reporting.Silverlight.Client
             ViewModel model = ViewManager.ViewModel;
             Size client = ViewManager.View.ClientSize;
             double factor = Math.Min(client.Width / rect.Width, client.Height / rect.Height);
-            model.ChangeZoom(new Point(rect.Left, rect.Top), Math.Min(10, model.Zoom.Scale * factor), false);
+            model.ChangeZoom(new Point(rect.Left, rect.Top), model.Zoom.Scale * factor, false);
             model.Scroll(-rect.Left, -rect.Top);
         }
     }

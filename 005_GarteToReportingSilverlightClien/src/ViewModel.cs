@@ -74,7 +74,8 @@ namespace GarteTo.Reporting.Silverlight.Client
         }
 
         /// <summary>
-        /// Scales the content, keeping the point under center where it is.
+        /// Scales the content, keeping the point under center where it is; the scale stays
+        /// within 0.1 to 10.
         /// </summary>
         public virtual void ChangeZoom(Point center, double scale, bool animate)
         {
@@ -261,6 +262,7 @@ namespace GarteTo.Reporting.Silverlight.Client
         public override void ChangeZoom(Point center, double newScale, bool animate)
         {
             Zoom.Mode = ZoomMode.Scale;
+            newScale = Math.Min(10, Math.Max(0.1, newScale));
             Point content = new Point((center.X - offset.X) / Zoom.Scale, (center.Y - offset.Y) / Zoom.Scale);
             Apply(newScale, new Point(center.X - content.X * newScale, center.Y - content.Y * newScale), animate);
         }
