@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using GarteTo.Charts;
+using GarteTo.Charts.Design;
 using GarteTo.Charts.Windows.Forms;
 using GarteTo.Examples.Charts;
 using GarteTo.Examples.Charts.Common;
@@ -115,6 +116,94 @@ namespace GarteTo.Tests
                 // TransparentSeries has two sources named "Data": the points added last are the ones read.
                 Series fact = Viewer(OpenSample(form, "Features", "TransparentSeries")).Chart.Series.Single(s => s.DataSource == "Data");
                 Assert.Equal(new double[] { 3, -5, 8, 10, 7, -2, 6 }, fact.Values.Select(v => v.Value).ToArray());
+            }
+        }
+
+        /// <summary>
+        /// Draws the sample's viewer as it shows on screen.
+        /// </summary>
+        static Bitmap Render(Control sample)
+        {
+            ChartViewer viewer = Viewer(sample);
+            Bitmap bitmap = new Bitmap(viewer.Width, viewer.Height);
+            viewer.DrawToBitmap(bitmap, viewer.ClientRectangle);
+            return bitmap;
+        }
+
+        [Fact]
+        public void TransparentSeriesShowsTheBarsThroughTheArea()
+        {
+            using (SamplesForm form = ShownSamplesForm())
+            using (Bitmap bitmap = Render(OpenSample(form, "Features", "TransparentSeries")))
+            {
+                // The half-transparent orange area over a red bar blends to a dark orange.
+                Func<Color, bool> blend = c => c.R > 245 && c.G > 60 && c.G < 105 && c.B < 30;
+                Assert.Contains(Enumerable.Range(0, bitmap.Width * bitmap.Height / 4),
+                    i => blend(bitmap.GetPixel(i * 4 % bitmap.Width, i * 4 / bitmap.Width * 4 % bitmap.Height)));
+            }
+        }
+
+        [Fact]
+        public void MultiGridLinesShowsItsBandsAndLines()
+        {
+            using (SamplesForm form = ShownSamplesForm())
+            using (Bitmap bitmap = Render(OpenSample(form, "ChartsElementsUsing", "MultiGridLines")))
+            {
+                // Across the middle, the X axis's bands turn green and red by turns.
+                int middle = bitmap.Height / 2, turns = 0, last = 0;
+                for (int x = 0; x < bitmap.Width; x++)
+                {
+                    Color c = bitmap.GetPixel(x, middle);
+                    int tint = Math.Abs(c.G - c.R) <= 10 ? last : Math.Sign(c.G - c.R);
+                    turns += last != 0 && tint != last ? 1 : 0;
+                    last = tint;
+                }
+                Assert.True(turns >= 10, turns + " turns");
+
+                // The blue lines below 10% of the Y axis.
+                int blueRows = Enumerable.Range(0, bitmap.Height).Count(y => Enumerable.Range(0, bitmap.Width)
+                    .Select(x => bitmap.GetPixel(x, y)).Count(c => c.B > c.R + 60 && c.B > c.G + 60) > bitmap.Width / 4);
+                Assert.True(blueRows >= 5, blueRows + " blue rows");
+            }
+        }
+
+        /// <summary>
+        /// Presses Run designer; in the designer, empties the chart's titles and hides its legend
+        /// through the designer's grid, then closes it with the given button.
+        /// </summary>
+        static void EditInDesigner(SamplesForm form, DialogResult close)
+        {
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += delegate
+                {
+                    Form designer = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is ChartDesignerForm && f.Visible);
+                    if (designer == null)
+                        return;
+                    timer.Stop();
+                    object chart = designer.Controls.OfType<PropertyGrid>().Single().SelectedObject;
+                    ((Chart)chart).Titles.Clear();
+                    TypeDescriptor.GetProperties(chart)["ShowLegend"].SetValue(chart, false);
+                    ((Button)(close == DialogResult.OK ? designer.AcceptButton : designer.CancelButton)).PerformClick();
+                };
+                timer.Start();
+                Find<Button>(form, "runDesignerButton").PerformClick();
+            }
+        }
+
+        [Fact]
+        public void DesignerCancelKeepsTheChartAndOkAppliesTheEdits()
+        {
+            using (SamplesForm form = ShownSamplesForm())
+            {
+                Chart chart = Viewer(OpenSample(form, "Features", "TransparentSeries")).Chart;
+                EditInDesigner(form, DialogResult.Cancel);
+                Assert.True(chart.ShowLegend);
+                Assert.Equal("Transparent series", chart.Titles.Single().Text);
+
+                EditInDesigner(form, DialogResult.OK);
+                Assert.False(chart.ShowLegend);
+                Assert.Empty(chart.Titles);
             }
         }
 

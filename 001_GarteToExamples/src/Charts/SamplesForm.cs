@@ -153,6 +153,7 @@ namespace GarteTo.Examples.Charts
                 this.hostPanel.Controls.Add(sample);
                 this.descriptionLabel.Text = e.Node.Parent.Text + ": " + e.Node.Text;
                 this.runDesignerButton.Enabled = true;
+                this.treeView.Focus();
             }
             finally
             {

@@ -68,7 +68,7 @@ namespace GarteTo.Charts.Windows.Forms
 
         /// <summary>
         /// Opens the designer on this viewer's chart and redraws it when the designer is closed
-        /// with OK.
+        /// with OK; otherwise the chart is put back as it was.
         /// </summary>
         public void RunDesigner()
         {
@@ -76,6 +76,11 @@ namespace GarteTo.Charts.Windows.Forms
             {
                 if (designer.ShowDialog(FindForm()) == DialogResult.OK)
                     chart.ResetDataSources();
+                else
+                {
+                    designer.Revert();
+                    Invalidate();
+                }
             }
         }
 

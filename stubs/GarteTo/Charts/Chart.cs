@@ -18,6 +18,7 @@ namespace GarteTo.Charts
     {
         private readonly List<Title> titles = new List<Title>();
         private readonly List<Series> series = new List<Series>();
+        private readonly List<GridLines> gridLines = new List<GridLines>();
 
         public Fill Fill { get; set; }
 
@@ -38,6 +39,14 @@ namespace GarteTo.Charts
         public List<Series> Series
         {
             get { return series; }
+        }
+
+        /// <summary>
+        /// The grid lines of the chart's axes; without any the painter draws a plain grid.
+        /// </summary>
+        public List<GridLines> GridLines
+        {
+            get { return gridLines; }
         }
 
         /// <summary>
@@ -113,6 +122,9 @@ namespace GarteTo.Charts
                     case "Series":
                         chart.series.Add(ReadSeries(element));
                         break;
+                    case "GridLines":
+                        chart.gridLines.Add(ReadGridLines(element));
+                        break;
                 }
             }
             return chart;
@@ -156,6 +168,23 @@ namespace GarteTo.Charts
                 });
             }
             return item;
+        }
+
+        private static GridLines ReadGridLines(XElement element)
+        {
+            XElement stroke = element.Element("Stroke");
+            return new GridLines
+            {
+                Direction = (string)element.Ancestors().First(a => TypeName(a) == "Axis").Attribute("Direction") ?? "X",
+                MinLimit = (string)element.Attribute("MinLimit"),
+                MaxLimit = (string)element.Attribute("MaxLimit"),
+                Origin = (double?)element.Attribute("Origin") ?? 0,
+                Step = (double?)element.Attribute("Step") ?? 0,
+                Divisions = (int?)element.Attribute("Divisions") ?? 0,
+                Fill = ReadFill(element.Element("Fill")),
+                AlternativeFill = ReadFill(element.Element("AlternativeFill")),
+                Stroke = stroke == null ? Color.Empty : stroke.Attribute("Color") == null ? Color.Black : ReadColor(stroke, "Color")
+            };
         }
 
         private static IEnumerable<XElement> Items(XElement element, string collection)

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Globalization;
 using System.Linq;
+using GarteTo.Framework.Drawing;
 
 namespace GarteTo.Charts
 {
@@ -102,7 +103,7 @@ namespace GarteTo.Charts
             if (pie != null)
                 DrawPie(pie, g, area);
             else if (visible.Count > 0)
-                DrawSeries(visible, g, area);
+                DrawSeries(visible, chart.GridLines, g, area);
         }
 
         private static string Format(object value)
@@ -136,7 +137,7 @@ namespace GarteTo.Charts
         /// Arguments are categories (one slot each, in order of appearance) when a series draws
         /// bars or ranges or an argument is not a number; otherwise the X axis is numeric.
         /// </summary>
-        private static void DrawSeries(List<Series> visible, Graphics g, RectangleF area)
+        private static void DrawSeries(List<Series> visible, List<GridLines> gridLines, Graphics g, RectangleF area)
         {
             List<SeriesValue> all = visible.SelectMany(s => s.Values).ToList();
             bool categorical = visible.Any(s => IsBar(s.View) || IsRange(s.View))
@@ -192,9 +193,17 @@ namespace GarteTo.Charts
             Func<double, float> Y = y => (float)(plot.Bottom - (y - min) / (max - min) * plot.Height);
             float slot = (float)(plot.Width / (xMax - xMin));
 
+            foreach (GridLines lines in gridLines)
+            {
+                if (lines.Direction == "Y")
+                    DrawGridLines(lines, min, max, Y, (a, b) => RectangleF.FromLTRB(plot.Left, Math.Min(a, b), plot.Right, Math.Max(a, b)), g);
+                else
+                    DrawGridLines(lines, xMin, xMax, X, (a, b) => RectangleF.FromLTRB(Math.Min(a, b), plot.Top, Math.Max(a, b), plot.Bottom), g);
+            }
             for (double level = min; level <= max + step / 2; level += step)
             {
-                g.DrawLine(Pens.Gainsboro, plot.Left, Y(level), plot.Right, Y(level));
+                if (gridLines.Count == 0)
+                    g.DrawLine(Pens.Gainsboro, plot.Left, Y(level), plot.Right, Y(level));
                 string label = level.ToString("G4", CultureInfo.CurrentCulture);
                 g.DrawString(label, font, Brushes.Black, plot.Left - g.MeasureString(label, font).Width - 4, Y(level) - 6);
             }
@@ -214,8 +223,9 @@ namespace GarteTo.Charts
             int barsPerSlot = Math.Max(1, visible.Where(s => IsBar(s.View) && !IsStacked(s.View))
                 .SelectMany(s => s.Values.Select(key)).GroupBy(c => c).Select(c => c.Count()).DefaultIfEmpty(1).Max());
 
-            // Areas go underneath, then bars and ranges, then lines and points on top.
-            foreach (int index in Enumerable.Range(0, visible.Count).OrderBy(i => Layer(visible[i].View)))
+            // Opaque series go underneath the transparent ones; within each, areas go underneath,
+            // then bars and ranges, then lines and points on top.
+            foreach (int index in Enumerable.Range(0, visible.Count).OrderBy(i => visible[i].Transparency > 0).ThenBy(i => Layer(visible[i].View)))
             {
                 Series series = visible[index];
                 Color color = GetColor(series, index);
@@ -295,6 +305,49 @@ namespace GarteTo.Charts
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Fills the bands of the grid lines between their limits and draws a line at each step.
+        /// Position maps a value of the axis to the plot; band makes the rectangle between two positions.
+        /// </summary>
+        private static void DrawGridLines(GridLines lines, double min, double max, Func<double, float> position, Func<float, float, RectangleF> band, Graphics g)
+        {
+            double from = Limit(lines.MinLimit, min, max, min), to = Limit(lines.MaxLimit, min, max, max);
+            double step = lines.Step > 0 ? lines.Step : (to - from) / Math.Max(1, lines.Divisions);
+            double origin = lines.Step > 0 ? lines.Origin : from;
+            if (step <= 0)
+                return;
+            for (long k = (long)Math.Floor((from - origin) / step); origin + k * step <= to + step / 1e6; k++)
+            {
+                double start = origin + k * step;
+                Fill fill = k % 2 == 0 ? lines.Fill : lines.AlternativeFill;
+                if (fill != null && start < to)
+                {
+                    RectangleF bounds = band(position(Math.Max(from, start)), position(Math.Min(to, start + step)));
+                    using (Brush brush = fill.CreateBrush(bounds))
+                        g.FillRectangle(brush, bounds);
+                }
+                if (!lines.Stroke.IsEmpty && start >= from - step / 1e6)
+                {
+                    RectangleF line = band(position(start), position(start));
+                    using (Pen pen = new Pen(lines.Stroke))
+                        g.DrawLine(pen, line.Left, line.Top, line.Right, line.Bottom);
+                }
+            }
+        }
+
+        /// <summary>
+        /// A limit of grid lines: a percentage of the axis range from its minimum, or a value kept
+        /// within the axis; none gives the end of the axis.
+        /// </summary>
+        private static double Limit(string limit, double min, double max, double none)
+        {
+            if (string.IsNullOrEmpty(limit))
+                return none;
+            if (limit.EndsWith("%"))
+                return min + (max - min) * double.Parse(limit.TrimEnd('%'), CultureInfo.InvariantCulture) / 100;
+            return Math.Max(min, Math.Min(max, double.Parse(limit, CultureInfo.InvariantCulture)));
         }
     }
 }

@@ -8,8 +8,8 @@ namespace GarteTo.Examples.Charts.Common
 	public class SpecificPropertyGrid : PropertyGrid
 	{
 		/// <summary>
-		/// The FilterProperty accessors cast SelectedTab to SpecificPropertyTab, so the default
-		/// tab must be removed before the specific one is added.
+		/// The FilterProperty accessors cast SelectedTab to SpecificPropertyTab: the default tab is
+		/// removed, the specific one added, and DefaultTabType makes the specific tab the selected one.
 		/// </summary>
 		public SpecificPropertyGrid()
 		{
