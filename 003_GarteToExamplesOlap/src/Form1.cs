@@ -55,6 +55,8 @@ namespace GarteTo.Examples.Olap {
             // Visual styles must be enabled before the first form is created.
             Application.EnableVisualStyles();
             Application.DoEvents();
+            // An exception left from a handler is reported, and the samples center goes on.
+            Application.ThreadException += (sender, e) => MessageBox.Show(e.Exception.Message);
             Application.Run(new Form1());
         }
         #endregion

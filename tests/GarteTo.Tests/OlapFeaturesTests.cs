@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
@@ -39,7 +40,7 @@ namespace GarteTo.Tests
         }
 
         [Fact]
-        public void ClickingACellShowsItsPlaceAndSourceRows()
+        public void ClickingACellShowsItsPlaceAndSourceRowsWhoseEditsReachTheCube()
         {
             Control sample;
             using (Host(typeof(CellSourceRowsControl), out sample))
@@ -56,17 +57,31 @@ namespace GarteTo.Tests
                     }
                 };
                 Repaint(sample);
-                typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Table(sample),
+                Action click = () => typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Table(sample),
                     new object[] { new MouseEventArgs(MouseButtons.Left, 1, bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2, 0) });
+                click();
 
                 string category = (string)clicked.YFieldItem.Value, country = (string)clicked.XFieldItem.Value;
                 StatusBar.StatusBarPanelCollection panels = ((StatusBar)sample.Controls.Find("statusBar1", true).Single()).Panels;
                 Assert.Equal("'" + country + "' : '" + category + "'", panels["itemCoordinateStatusBarPanel"].Text);
                 Assert.Equal("Cell value = " + clicked.Text, panels["cellValueStatusBarPanel"].Text);
                 Assert.Equal("Field = Quantity", panels["fieldCaptionStatusBarPanel"].Text);
-                DataTable rows = (DataTable)((DataGrid)sample.Controls.Find("dataGrid1", true).Single()).DataSource;
-                Assert.All(rows.Rows.Cast<DataRow>(), r => Assert.Equal(category + "/" + country, r["CategoryName"] + "/" + r["Country"]));
-                Assert.Equal(clicked.Text, rows.Rows.Cast<DataRow>().Sum(r => (double)r["Quantity"]).ToString("#,0.##"));
+                DataGrid dataGrid = (DataGrid)sample.Controls.Find("dataGrid1", true).Single();
+                List<DataRowView> rows = ((IEnumerable)dataGrid.DataSource).Cast<DataRowView>().ToList();
+                Assert.All(rows, r => Assert.Equal(category + "/" + country, r["CategoryName"] + "/" + r["Country"]));
+                double total = rows.Sum(r => (double)r["Quantity"]);
+                Assert.Equal(clicked.Text, total.ToString("#,0.##"));
+
+                // Here the input data can be changed: a quantity edited in the rows, then Recalculate.
+                int quantity = dataGrid.BindingContext[dataGrid.DataSource].GetItemProperties().IndexOf(
+                    dataGrid.BindingContext[dataGrid.DataSource].GetItemProperties()["Quantity"]);
+                dataGrid[0, quantity] = (double)rows[0]["Quantity"] + 10;
+                dataGrid.BindingContext[dataGrid.DataSource].EndCurrentEdit();
+                ((ToolStrip)grid.Controls.Find("toolBar", true).Single()).Items["tsbRecalculate"].PerformClick();
+                clicked = null;
+                Repaint(sample);
+                click();
+                Assert.Equal("Cell value = " + (total + 10), panels["cellValueStatusBarPanel"].Text);
             }
         }
 
@@ -110,6 +125,7 @@ namespace GarteTo.Tests
             {
                 DataCubeView products = Slice(Grid(sample).Source, ViewDimension.YDimension);
                 Assert.Equal(77, products.Count);
+                Assert.Equal(21.35, (double)products.Cast<DataRowView>().Single(p => (string)p["Product"] == "Chef Anton's Gumbo Mix")["USD"]);
                 foreach (DataRowView product in products)
                 {
                     Assert.Equal((double)product["USD"] * 0.92, (double)product["EUR"], 9);

@@ -342,8 +342,8 @@ namespace GarteTo.Olap
         }
 
         /// <summary>
-        /// The source rows behind a cell: a table of them for rows of a DataTable, a list of the
-        /// objects otherwise.
+        /// The source rows behind a cell, the data source's own items, so an edit of them reaches
+        /// the source. Rows of a table are listed with the table's columns.
         /// </summary>
         public object GetSourceRowsByCell(CellInfo cell)
         {
@@ -351,12 +351,27 @@ namespace GarteTo.Olap
             if (sourceRows == null || !sourceRows.TryGetValue(Tuple.Create(cell.YFieldItem ?? yRoot, cell.XFieldItem ?? xRoot), out rows))
                 rows = new List<object>();
             DataRowView first = rows.FirstOrDefault() as DataRowView;
-            if (first == null)
-                return new ArrayList(rows);
-            DataTable table = first.Row.Table.Clone();
-            foreach (DataRowView row in rows)
-                table.ImportRow(row.Row);
-            return table;
+            return first == null ? new ArrayList(rows) : new SourceRowList(first.DataView, rows);
+        }
+
+        private class SourceRowList : ArrayList, ITypedList
+        {
+            private readonly DataView view;
+
+            public SourceRowList(DataView view, ICollection rows) : base(rows)
+            {
+                this.view = view;
+            }
+
+            public PropertyDescriptorCollection GetItemProperties(PropertyDescriptor[] listAccessors)
+            {
+                return ((ITypedList)view).GetItemProperties(listAccessors);
+            }
+
+            public string GetListName(PropertyDescriptor[] listAccessors)
+            {
+                return view.Table.TableName;
+            }
         }
 
         #endregion
