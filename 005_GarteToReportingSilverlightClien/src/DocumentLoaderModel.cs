@@ -113,10 +113,9 @@ namespace GarteTo.Reporting.Silverlight.Client
 
         public override void ChangeZoom(Point center, double newScale, bool animate)
         {
-            Zoom.Mode = ZoomMode.Scale;
-            newScale = Math.Min(10, Math.Max(0.1, newScale));
             Point content = new Point((center.X - offset.X) / Zoom.Scale, (center.Y - offset.Y) / Zoom.Scale);
-            Apply(newScale, new Point(center.X - content.X * newScale, center.Y - content.Y * newScale), animate);
+            base.ChangeZoom(center, newScale, animate);
+            Apply(Zoom.Scale, new Point(center.X - content.X * Zoom.Scale, center.Y - content.Y * Zoom.Scale), animate);
         }
 
         public override void Scroll(double deltaX, double deltaY)

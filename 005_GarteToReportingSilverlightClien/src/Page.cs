@@ -1,8 +1,13 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows;
+using System.Windows.Documents;
 using System.Windows.Markup;
+using System.Windows.Media;
 using System.Xml.Linq;
+using GarteTo.Reporting.Silverlight.Client.Fonts;
 
 namespace GarteTo.Reporting.Silverlight.Client
 {
@@ -43,7 +48,7 @@ namespace GarteTo.Reporting.Silverlight.Client
 
         /// <summary>
         /// The page's XAML. Setting it builds the content, asks the fonts manager for the fonts
-        /// it names, and raises Loaded.
+        /// it names, gives the text each font as it arrives, and raises Loaded.
         /// </summary>
         public string XamlContent
         {
@@ -51,13 +56,41 @@ namespace GarteTo.Reporting.Silverlight.Client
             set
             {
                 xamlContent = value;
-                foreach (string fontFamily in XDocument.Parse(value).Descendants().Select(e => (string)e.Attribute("FontFamily")).Where(f => f != null).Distinct())
-                    viewManager.DocumentManager.FontsManager.RequestFont(fontFamily);
                 PageContent = (FrameworkElement)XamlReader.Parse(value);
+                FontsManager fonts = viewManager.DocumentManager.FontsManager;
+                fonts.FontLoaded += (sender, e) => PageContent.Dispatcher.BeginInvoke(new Action(() => SetFonts(fonts)));
+                foreach (string fontFamily in XDocument.Parse(value).Descendants().Select(e => (string)e.Attribute("FontFamily")).Where(f => f != null).Distinct())
+                    fonts.RequestFont(fontFamily);
+                SetFonts(fonts);
                 IsLoading = false;
                 if (Loaded != null)
                     Loaded(this, EventArgs.Empty);
             }
+        }
+
+        /// <summary>
+        /// Gives the text of the page whose font family has arrived that font, as Silverlight's
+        /// FontSource does.
+        /// </summary>
+        private void SetFonts(FontsManager fonts)
+        {
+            Dictionary<string, FontSource> sources = new Dictionary<string, FontSource>();
+            foreach (DependencyObject text in Descendants(PageContent))
+            {
+                FontFamily family = text.ReadLocalValue(TextElement.FontFamilyProperty) as FontFamily;
+                byte[] font = family == null ? null : fonts.GetFont(family.Source);
+                if (font == null)
+                    continue;
+                FontSource source;
+                if (!sources.TryGetValue(family.Source, out source))
+                    sources[family.Source] = source = new FontSource(new MemoryStream(font));
+                text.SetFontSource(source);
+            }
+        }
+
+        private static IEnumerable<DependencyObject> Descendants(DependencyObject element)
+        {
+            return new[] { element }.Concat(LogicalTreeHelper.GetChildren(element).OfType<DependencyObject>().SelectMany(Descendants));
         }
     }
 }

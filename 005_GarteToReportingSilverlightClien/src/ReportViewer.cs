@@ -6,6 +6,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
+using System.Xml;
 using GarteTo.Reporting.Silverlight.Client.Export;
 using GarteTo.Reporting.Silverlight.Client.Localization;
 using GarteTo.Reporting.Silverlight.Client.ReportService;
@@ -137,7 +138,7 @@ namespace GarteTo.Reporting.Silverlight.Client
             documentManager = new DocumentManager(ViewManager);
             ViewManager.DocumentManager = documentManager;
             documentManager.ThumbnailLoaded += (sender, e) => ThumbnailLoaded.Raise(this, e);
-            documentManager.RenderDocument(parameters, reportName, new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue });
+            documentManager.RenderDocument(parameters, reportName, new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue, ReaderQuotas = XmlDictionaryReaderQuotas.Max });
         }
 
         /// <summary>

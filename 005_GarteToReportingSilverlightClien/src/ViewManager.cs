@@ -12,6 +12,7 @@ namespace GarteTo.Reporting.Silverlight.Client
     {
         private readonly Dictionary<Type, object> services = new Dictionary<Type, object>();
         private readonly Stack<ViewState> history = new Stack<ViewState>();
+        private readonly Zoom zoom = new Zoom();
 
         internal ViewManager(IView view, LocalizationManager localizationManager)
         {
@@ -23,6 +24,16 @@ namespace GarteTo.Reporting.Silverlight.Client
         public LocalizationManager LocalizationManager { get; private set; }
         public ViewModel ViewModel { get; private set; }
         public ITool Tool { get; set; }
+
+        /// <summary>
+        /// The zoom mode and scale, one for every view model and document the viewer shows, so
+        /// that a document's pages are laid out with those set before.
+        /// </summary>
+        public Zoom Zoom
+        {
+            get { return zoom; }
+        }
+
         internal DocumentManager DocumentManager { get; set; }
 
         /// <summary>

@@ -1,3 +1,4 @@
+using System;
 using System.Windows;
 
 namespace GarteTo.Reporting.Silverlight.Client
@@ -8,8 +9,6 @@ namespace GarteTo.Reporting.Silverlight.Client
     /// </summary>
     public abstract class ViewModel
     {
-        private readonly Zoom zoom = new Zoom();
-
         protected ViewModel(ViewManager viewManager)
         {
             ViewManager = viewManager;
@@ -19,7 +18,7 @@ namespace GarteTo.Reporting.Silverlight.Client
 
         public Zoom Zoom
         {
-            get { return zoom; }
+            get { return ViewManager.Zoom; }
         }
 
         protected IView View
@@ -49,14 +48,17 @@ namespace GarteTo.Reporting.Silverlight.Client
 
         /// <summary>
         /// Scales the content, keeping the point under center where it is; the scale stays
-        /// within 0.1 to 10.
+        /// within 0.1 to 10. Here, without content, the mode and scale are only kept.
         /// </summary>
         public virtual void ChangeZoom(Point center, double scale, bool animate)
         {
+            Zoom.Mode = ZoomMode.Scale;
+            Zoom.Scale = Math.Min(10, Math.Max(0.1, scale));
         }
 
         public virtual void ChangeZoomMode(ZoomMode mode)
         {
+            Zoom.Mode = mode;
         }
 
         public virtual void Scroll(double deltaX, double deltaY)
@@ -76,7 +78,7 @@ namespace GarteTo.Reporting.Silverlight.Client
 
         protected internal virtual ViewState GetState()
         {
-            return new ViewState { Scale = zoom.Scale };
+            return new ViewState { Scale = Zoom.Scale };
         }
 
         protected internal virtual void SetState(ViewState state)

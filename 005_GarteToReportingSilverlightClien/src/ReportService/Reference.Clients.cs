@@ -1,3 +1,6 @@
+// The half of the report service's proxy that Reference.cs lacks, written by hand from what the
+// client calls: the data contracts it reads, the completed-event arguments, and the clients of
+// IReportService and IReportServiceResources.
 #pragma warning disable 1591
 
 namespace GarteTo.Reporting.Silverlight.Client.ReportService {
@@ -5,7 +8,6 @@ namespace GarteTo.Reporting.Silverlight.Client.ReportService {
     using System.Runtime.Serialization;
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="ExceptionDetailBase", Namespace="http://schemas.datacontract.org/2004/07/GarteTo.Reporting.Silverlight.Server")]
     public partial class ExceptionDetailBase {
         
@@ -13,7 +15,6 @@ namespace GarteTo.Reporting.Silverlight.Client.ReportService {
         public string Message { get; set; }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="SizeF", Namespace="http://schemas.datacontract.org/2004/07/System.Drawing")]
     public partial struct SizeF {
         
@@ -24,7 +25,6 @@ namespace GarteTo.Reporting.Silverlight.Client.ReportService {
         public float height;
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="DocumentInfo", Namespace="http://schemas.datacontract.org/2004/07/GarteTo.Reporting.Silverlight.Server")]
     public partial class DocumentInfo {
         
@@ -41,7 +41,6 @@ namespace GarteTo.Reporting.Silverlight.Client.ReportService {
         public string Tree { get; set; }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="PageInfo", Namespace="http://schemas.datacontract.org/2004/07/GarteTo.Reporting.Silverlight.Server")]
     public partial class PageInfo {
         
@@ -52,7 +51,6 @@ namespace GarteTo.Reporting.Silverlight.Client.ReportService {
         public int PageNumber { get; set; }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="ThumbnailInfo", Namespace="http://schemas.datacontract.org/2004/07/GarteTo.Reporting.Silverlight.Server")]
     public partial class ThumbnailInfo {
         
@@ -63,7 +61,6 @@ namespace GarteTo.Reporting.Silverlight.Client.ReportService {
         public int PageNumber { get; set; }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="SearchResult", Namespace="http://schemas.datacontract.org/2004/07/GarteTo.Reporting.Silverlight.Server")]
     public partial class SearchResult {
         
@@ -80,7 +77,6 @@ namespace GarteTo.Reporting.Silverlight.Client.ReportService {
         public GarteTo.Reporting.Silverlight.Client.ReportRegion Region { get; set; }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="FindOptions", Namespace="http://schemas.datacontract.org/2004/07/GarteTo.Reporting.Silverlight.Server")]
     public partial class FindOptions {
         
@@ -168,7 +164,6 @@ namespace GarteTo.Reporting.Silverlight.Client.ReportService {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class ReportServiceClient : System.ServiceModel.ClientBase<IReportService> {
         
         public ReportServiceClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 
@@ -225,7 +220,6 @@ namespace GarteTo.Reporting.Silverlight.Client.ReportService {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class ReportServiceResourcesClient : System.ServiceModel.ClientBase<IReportServiceResources> {
         
         public ReportServiceResourcesClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 

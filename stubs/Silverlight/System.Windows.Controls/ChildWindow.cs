@@ -18,6 +18,7 @@ namespace System.Windows.Controls
             DependencyProperty.Register("Title", typeof(object), typeof(ChildWindow), null);
 
         private bool? dialogResult;
+        private Popup popup;
 
         public object Title
         {
@@ -37,14 +38,20 @@ namespace System.Windows.Controls
 
         public event EventHandler Closed;
 
+        /// <summary>
+        /// Shows the window in a popup centred over the application's window.
+        /// </summary>
         public void Show()
         {
             Visibility = Visibility.Visible;
+            popup = new Popup { Child = this, Placement = PlacementMode.Center, PlacementTarget = Application.Current == null ? null : Application.Current.MainWindow, IsOpen = true };
         }
 
         public void Close()
         {
             Visibility = Visibility.Collapsed;
+            if (popup != null)
+                popup.IsOpen = false;
             if (Closed != null)
                 Closed(this, EventArgs.Empty);
         }
