@@ -195,14 +195,6 @@ namespace GarteTo.Reporting.Silverlight.Client
         }
 
         /// <summary>
-        /// Shows the top of the page, counted from 1.
-        /// </summary>
-        public void GoToPage(int pageNumber)
-        {
-            ShowRegion(new ReportRegion(pageNumber, new Rect()));
-        }
-
-        /// <summary>
         /// Goes back to the place shown before the last search result.
         /// </summary>
         public void GoBack()

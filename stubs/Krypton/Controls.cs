@@ -2,7 +2,6 @@
 // Krypton members the samples set.
 using System.ComponentModel;
 using System.Drawing;
-using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
 namespace ComponentFactory.Krypton.Toolkit
@@ -140,8 +139,7 @@ namespace ComponentFactory.Krypton.Toolkit
     }
 
     /// <summary>
-    /// A button drawn with its normal state's back colours and borders when they are set, and
-    /// with the common state's font.
+    /// A plain button that holds the palette states the samples set.
     /// </summary>
     public class KryptonButton : Button
     {
@@ -173,34 +171,6 @@ namespace ComponentFactory.Krypton.Toolkit
         public PaletteTriple OverrideDefault
         {
             get { return overrideDefault; }
-        }
-
-        protected override void OnPaint(PaintEventArgs e)
-        {
-            PaletteBack back = stateNormal.Back;
-            if (back.Color1.IsEmpty)
-            {
-                base.OnPaint(e);
-                return;
-            }
-            Rectangle bounds = ClientRectangle;
-            using (Brush brush = new LinearGradientBrush(bounds, back.Color1, back.Color2.IsEmpty ? back.Color1 : back.Color2, 90F))
-                e.Graphics.FillRectangle(brush, bounds);
-            Color borderColor = stateNormal.Border.Color1.IsEmpty ? SystemColors.ControlDark : stateNormal.Border.Color1;
-            PaletteDrawBorders borders = stateNormal.Border.DrawBorders | stateCommon.Border.DrawBorders;
-            using (Pen pen = new Pen(borderColor))
-            {
-                if (borders == PaletteDrawBorders.None || (borders & PaletteDrawBorders.Top) != 0)
-                    e.Graphics.DrawLine(pen, 0, 0, bounds.Right - 1, 0);
-                if (borders == PaletteDrawBorders.None || (borders & PaletteDrawBorders.Bottom) != 0)
-                    e.Graphics.DrawLine(pen, 0, bounds.Bottom - 1, bounds.Right - 1, bounds.Bottom - 1);
-                if (borders == PaletteDrawBorders.None || (borders & PaletteDrawBorders.Left) != 0)
-                    e.Graphics.DrawLine(pen, 0, 0, 0, bounds.Bottom - 1);
-                if (borders == PaletteDrawBorders.None || (borders & PaletteDrawBorders.Right) != 0)
-                    e.Graphics.DrawLine(pen, bounds.Right - 1, 0, bounds.Right - 1, bounds.Bottom - 1);
-            }
-            TextRenderer.DrawText(e.Graphics, Text, stateCommon.Content.ShortText.Font ?? Font, bounds, ForeColor,
-                TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
         }
     }
 

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
+using GarteTo.Olap.Windows.Forms;
 
 namespace GarteTo.Charts.Design
 {
@@ -14,18 +15,8 @@ namespace GarteTo.Charts.Design
 
         public ChartDesignerForm(Chart chart)
         {
-            Text = "Chart designer";
             ClientSize = new System.Drawing.Size(420, 480);
-            StartPosition = FormStartPosition.CenterParent;
-            PropertyGrid grid = new PropertyGrid { Dock = DockStyle.Fill, SelectedObject = chart };
-            FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 34 };
-            Button cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel };
-            Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK };
-            buttons.Controls.AddRange(new Control[] { cancel, ok });
-            Controls.Add(grid);
-            Controls.Add(buttons);
-            AcceptButton = ok;
-            CancelButton = cancel;
+            DialogLayout.Build(this, "Chart designer", new PropertyGrid { SelectedObject = chart });
             Keep(chart);
         }
 

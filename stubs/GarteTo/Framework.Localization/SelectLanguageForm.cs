@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using GarteTo.Framework.Utilities;
+using GarteTo.Olap.Windows.Forms;
 
 namespace GarteTo.Framework.Localization
 {
@@ -15,8 +16,6 @@ namespace GarteTo.Framework.Localization
 
         public SelectLanguageForm()
         {
-            Text = "Select language";
-            StartPosition = FormStartPosition.CenterScreen;
             ClientSize = new System.Drawing.Size(320, 240);
             languages.Items.Add("Default");
             string path = null;
@@ -39,16 +38,11 @@ namespace GarteTo.Framework.Localization
             }
             folder.Text = path;
             languages.SelectedIndex = System.Math.Max(0, choices.IndexOf(Language.CurrentLanguage));
-            FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 34 };
-            Button cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel };
-            Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK };
-            ok.Click += delegate { Language.CurrentLanguage = choices[languages.SelectedIndex]; };
-            buttons.Controls.AddRange(new Control[] { cancel, ok });
-            Controls.Add(languages);
+            DialogLayout.Build(this, "Select language", languages);
+            StartPosition = FormStartPosition.CenterScreen;
             Controls.Add(folder);
-            Controls.Add(buttons);
-            AcceptButton = ok;
-            CancelButton = cancel;
+            Controls.SetChildIndex(folder, 1);
+            ((Button)AcceptButton).Click += delegate { Language.CurrentLanguage = choices[languages.SelectedIndex]; };
         }
 
         /// <summary>

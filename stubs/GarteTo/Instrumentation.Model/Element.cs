@@ -14,8 +14,6 @@ namespace GarteTo.Instrumentation.Model
     public sealed class CalculableAttribute : Attribute
     {
         public static readonly CalculableAttribute Yes = new CalculableAttribute(true);
-        public static readonly CalculableAttribute No = new CalculableAttribute(false);
-        public static readonly CalculableAttribute Default = No;
 
         private readonly bool calculable;
 

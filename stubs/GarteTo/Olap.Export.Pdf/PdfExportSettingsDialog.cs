@@ -6,13 +6,6 @@ namespace GarteTo.Olap.Export.Pdf
 {
     public class PdfExportSettings
     {
-        public PdfExportSettings()
-        {
-            FontSize = 9;
-        }
-
-        public bool Landscape { get; set; }
-        public int FontSize { get; set; }
     }
 
     public class PdfExportSettingsDialog : Form

@@ -25,11 +25,9 @@ namespace GarteTo.Olap.Windows.Forms
 
     public class DataCubeGrid : UserControl
     {
-        private readonly ToolStrip toolBar = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden };
         private readonly TableView table;
         private DataCube source;
         private Painter painter = new ProfessionalPainter();
-        private bool showToolBar = true;
         private bool calculationPending;
         private IBindingList sourceList;
         private List<CellInfo> cells = new List<CellInfo>();
@@ -44,37 +42,13 @@ namespace GarteTo.Olap.Windows.Forms
             CalculationMode = CalculationMode.Calculate;
             table = new TableView(this) { Dock = DockStyle.Fill };
             Controls.Add(table);
-            Controls.Add(toolBar);
-            AddCommand("Open", Open);
-            AddCommand("Save", Save);
-            AddCommand("HTML", ExportToHtml);
-            AddCommand("Excel", ExportToExcel);
-            AddCommand("PDF", ExportToPdf);
-            AddCommand("Preview", PrintPreview);
-            AddCommand("Print", Print);
-            AddCommand("Settings", ShowPrintSettingsDialog);
-            AddCommand("Recalculate", Recalculate);
-            AddCommand("Wizard", ShowWizardDialog);
-        }
-
-        private void AddCommand(string text, Action action)
-        {
-            toolBar.Items.Add(new ToolStripButton(text, null, delegate { action(); }));
         }
 
         public event CellEventHandler CellClick;
         public event DrawCellEventHandler DrawCell;
         public event DrawGridItemEventHandler DrawGridItem;
 
-        public bool ShowToolBar
-        {
-            get { return showToolBar; }
-            set
-            {
-                showToolBar = value;
-                toolBar.Visible = value;
-            }
-        }
+        public bool ShowToolBar { get; set; }
 
         /// <summary>
         /// Whether a change of the cube calculates it again; otherwise Recalculate does.

@@ -13,6 +13,9 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using GarteTo.Olap.Export.Pdf;
+using PdfSharp.Drawing;
+using PdfSharp.Fonts;
+using PdfSharp.Pdf;
 
 namespace GarteTo.Olap
 {
@@ -105,60 +108,57 @@ namespace GarteTo.Olap
         }
 
         /// <summary>
-        /// A PDF of the table's cells, framed, in Helvetica, as many pages as its rows need.
+        /// A PDF of the table's cells, framed, as many A4 pages as its rows need, written by
+        /// PDFsharp.
         /// </summary>
         public void ExportToPdf(string fileName, PdfExportSettings settings)
         {
             int columnCount, rowCount;
             List<CellInfo> cells = BuildTable(out rowCount, out columnCount);
-            float size = settings.FontSize, margin = 36, rowHeight = size * 1.8F;
-            float pageWidth = settings.Landscape ? 842 : 595, pageHeight = settings.Landscape ? 595 : 842;
+            float size = 9, margin = 36, rowHeight = size * 1.8F, pageWidth = 595, pageHeight = 842;
             float[] widths = new float[columnCount];
             foreach (CellInfo cell in cells.Where(c => c.ColumnSpan == 1))
                 widths[cell.Column] = Math.Max(widths[cell.Column], (cell.Text ?? "").Length * size * 0.55F + 6);
             float scale = Math.Min(1, (pageWidth - 2 * margin) / Math.Max(1, widths.Sum()));
             int rowsPerPage = (int)((pageHeight - 2 * margin) / rowHeight);
-            List<string> pages = new List<string>();
-            for (int first = 0; first < rowCount; first += rowsPerPage)
+            if (GlobalFontSettings.FontResolver == null)
+                GlobalFontSettings.FontResolver = new PdfFontResolver();
+            XFont font = new XFont("DejaVu Sans", size * scale);
+            using (PdfDocument document = new PdfDocument())
             {
-                StringBuilder content = new StringBuilder();
-                foreach (CellInfo cell in cells.Where(c => c.Row >= first && c.Row < first + rowsPerPage))
+                for (int first = 0; first < rowCount; first += rowsPerPage)
                 {
-                    float x = margin + widths.Take(cell.Column).Sum() * scale, width = widths.Skip(cell.Column).Take(cell.ColumnSpan).Sum() * scale;
-                    float height = Math.Min(cell.RowSpan, first + rowsPerPage - cell.Row) * rowHeight;
-                    float y = pageHeight - margin - (cell.Row - first) * rowHeight - height;
-                    content.AppendFormat(CultureInfo.InvariantCulture, "{0:0.##} {1:0.##} {2:0.##} {3:0.##} re S\n", x, y, width, height);
-                    string text = (cell.Text ?? "").Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)");
-                    content.AppendFormat(CultureInfo.InvariantCulture, "BT /F1 {0:0.##} Tf {1:0.##} {2:0.##} Td ({3}) Tj ET\n",
-                        size * scale, x + 3, y + height - rowHeight + size * 0.6F, text);
+                    using (XGraphics graphics = XGraphics.FromPdfPage(document.AddPage()))
+                    {
+                        foreach (CellInfo cell in cells.Where(c => c.Row >= first && c.Row < first + rowsPerPage))
+                        {
+                            float x = margin + widths.Take(cell.Column).Sum() * scale, width = widths.Skip(cell.Column).Take(cell.ColumnSpan).Sum() * scale;
+                            float height = Math.Min(cell.RowSpan, first + rowsPerPage - cell.Row) * rowHeight;
+                            float y = margin + (cell.Row - first) * rowHeight;
+                            graphics.DrawRectangle(XPens.Black, x, y, width, height);
+                            graphics.DrawString(cell.Text ?? "", font, XBrushes.Black, x + 3, y + rowHeight - size * 0.6F);
+                        }
+                    }
                 }
-                pages.Add(content.ToString());
+                document.Save(fileName);
             }
-            List<string> objects = new List<string>
+        }
+
+        /// <summary>
+        /// PDFsharp finds no fonts by itself here: every family is DejaVu Sans, which comes with
+        /// mono-complete.
+        /// </summary>
+        private class PdfFontResolver : IFontResolver
+        {
+            public FontResolverInfo ResolveTypeface(string familyName, bool isBold, bool isItalic)
             {
-                "<< /Type /Catalog /Pages 2 0 R >>",
-                "<< /Type /Pages /Kids [" + string.Join(" ", pages.Select((p, i) => (4 + 2 * i) + " 0 R")) + "] /Count " + pages.Count + " >>",
-                "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica /Encoding /WinAnsiEncoding >>"
-            };
-            for (int i = 0; i < pages.Count; i++)
-            {
-                objects.Add(string.Format(CultureInfo.InvariantCulture, "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 {0} {1}] /Resources << /Font << /F1 3 0 R >> >> /Contents {2} 0 R >>",
-                    pageWidth, pageHeight, 5 + 2 * i));
-                objects.Add("<< /Length " + pages[i].Length + " >>\nstream\n" + pages[i] + "endstream");
+                return new FontResolverInfo("DejaVuSans");
             }
-            StringBuilder pdf = new StringBuilder("%PDF-1.4\n");
-            List<int> offsets = new List<int>();
-            for (int i = 0; i < objects.Count; i++)
+
+            public byte[] GetFont(string faceName)
             {
-                offsets.Add(pdf.Length);
-                pdf.Append(i + 1).Append(" 0 obj\n").Append(objects[i]).Append("\nendobj\n");
+                return File.ReadAllBytes("/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf");
             }
-            int xref = pdf.Length;
-            pdf.Append("xref\n0 ").Append(objects.Count + 1).Append("\n0000000000 65535 f \n");
-            foreach (int offset in offsets)
-                pdf.Append(offset.ToString("D10")).Append(" 00000 n \n");
-            pdf.Append("trailer\n<< /Size ").Append(objects.Count + 1).Append(" /Root 1 0 R >>\nstartxref\n").Append(xref).Append("\n%%EOF\n");
-            File.WriteAllBytes(fileName, Encoding.GetEncoding(28591).GetBytes(pdf.ToString()));
         }
 
         /// <summary>
