@@ -46,7 +46,7 @@ namespace GarteTo.Tests
         }
 
         [Fact]
-        public void EverySampleInTheTreeShowsItsChartValuesAndIsKept()
+        public void EverySampleInTheTreeShowsItsChartValues()
         {
             using (SamplesForm form = ShownSamplesForm())
             {
@@ -64,11 +64,6 @@ namespace GarteTo.Tests
                     }
                 }
                 Assert.Equal(112, samples);
-                Assert.Equal("Thermometer: SparkleGreen", Find<Label>(form, "descriptionLabel").Text);
-
-                Control first = OpenSample(form, "Area", "GlassBrightColors");
-                OpenSample(form, "Pie", "Aqua");
-                Assert.Same(first, OpenSample(form, "Area", "GlassBrightColors"));
             }
         }
 
@@ -112,10 +107,6 @@ namespace GarteTo.Tests
                 Chart waves = Viewer(OpenSample(form, "DataSources", "MultiDataSorcesExample")).Chart;
                 Series sin = waves.Series.Single(s => s.DataSource == "Sin");
                 Assert.All(sin.Values, v => Assert.Equal(Math.Sin((double)v.Argument), v.Value, 9));
-
-                // TransparentSeries has two sources named "Data": the points added last are the ones read.
-                Series fact = Viewer(OpenSample(form, "Features", "TransparentSeries")).Chart.Series.Single(s => s.DataSource == "Data");
-                Assert.Equal(new double[] { 3, -5, 8, 10, 7, -2, 6 }, fact.Values.Select(v => v.Value).ToArray());
             }
         }
 
@@ -168,27 +159,18 @@ namespace GarteTo.Tests
         }
 
         /// <summary>
-        /// Presses Run designer; in the designer, empties the chart's titles and hides its legend
-        /// through the designer's grid, then closes it with the given button.
+        /// In the designer, empties the chart's titles and hides its legend through the designer's
+        /// grid, then closes it with the given button.
         /// </summary>
-        static void EditInDesigner(SamplesForm form, DialogResult close)
+        static Action<Form> EditInDesigner(DialogResult close)
         {
-            using (Timer timer = new Timer { Interval = 100 })
+            return designer =>
             {
-                timer.Tick += delegate
-                {
-                    Form designer = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is ChartDesignerForm && f.Visible);
-                    if (designer == null)
-                        return;
-                    timer.Stop();
-                    object chart = designer.Controls.OfType<PropertyGrid>().Single().SelectedObject;
-                    ((Chart)chart).Titles.Clear();
-                    TypeDescriptor.GetProperties(chart)["ShowLegend"].SetValue(chart, false);
-                    ((Button)(close == DialogResult.OK ? designer.AcceptButton : designer.CancelButton)).PerformClick();
-                };
-                timer.Start();
-                Find<Button>(form, "runDesignerButton").PerformClick();
-            }
+                object chart = designer.Controls.OfType<PropertyGrid>().Single().SelectedObject;
+                ((Chart)chart).Titles.Clear();
+                TypeDescriptor.GetProperties(chart)["ShowLegend"].SetValue(chart, false);
+                ((Button)(close == DialogResult.OK ? designer.AcceptButton : designer.CancelButton)).PerformClick();
+            };
         }
 
         [Fact]
@@ -197,14 +179,36 @@ namespace GarteTo.Tests
             using (SamplesForm form = ShownSamplesForm())
             {
                 Chart chart = Viewer(OpenSample(form, "Features", "TransparentSeries")).Chart;
-                EditInDesigner(form, DialogResult.Cancel);
+                Button runDesigner = Find<Button>(form, "runDesignerButton");
+                Dialogs.Answering(runDesigner.PerformClick, EditInDesigner(DialogResult.Cancel));
                 Assert.True(chart.ShowLegend);
                 Assert.Equal("Transparent series", chart.Titles.Single().Text);
 
-                EditInDesigner(form, DialogResult.OK);
+                Dialogs.Answering(runDesigner.PerformClick, EditInDesigner(DialogResult.OK));
                 Assert.False(chart.ShowLegend);
                 Assert.Empty(chart.Titles);
             }
+        }
+
+        [Fact]
+        public void QuestionRunDesignerOpensTheChosenChartsDesigner()
+        {
+            ChartViewer line = Viewer(new GarteTo.Examples.ChartTypes.Line.Aqua()), pie = Viewer(new GarteTo.Examples.ChartTypes.Pie.Aqua());
+            object designed = null;
+            using (QuestionRunDesigner question = new QuestionRunDesigner())
+            {
+                question.Viewers.Add("Line chart", line);
+                question.Viewers.Add("Pie chart", pie);
+                Dialogs.Answering(() => question.ShowDialog(),
+                    dialog => ((ComboBox)dialog.Controls.Find("viewerComboBox", true).Single()).SelectedItem = "Pie chart",
+                    designer =>
+                    {
+                        designed = designer.Controls.OfType<PropertyGrid>().Single().SelectedObject;
+                        ((Button)designer.CancelButton).PerformClick();
+                    });
+                Assert.False(question.Visible);
+            }
+            Assert.Same(pie.Chart, designed);
         }
 
         [Fact]

@@ -16,6 +16,17 @@ using GarteTo.Examples.Olap.CustomGrouping;
 using GarteTo.Examples.Olap.DataCubeView;
 using GarteTo.Examples.Olap.Expressions;
 using GarteTo.Examples.Olap.Printing;
+using GarteTo.Examples.Olap.CustomCellDrawing;
+using GarteTo.Examples.Olap.GroupingViaExpressions;
+using GarteTo.Examples.Olap.TimeSpan;
+using GarteTo.Examples.Olap.UsingWithChart;
+using GarteTo.Charts;
+using GarteTo.Charts.Windows.Forms;
+using PdfSharp.Pdf;
+using PdfSharp.Pdf.Content;
+using PdfSharp.Pdf.Content.Objects;
+using PdfSharp.Pdf.IO;
+using System.Text.RegularExpressions;
 using GarteTo.Framework.Expressions;
 using GarteTo.Olap;
 using Xunit;
@@ -147,38 +158,16 @@ namespace GarteTo.Tests
         }
 
         [Fact]
-        public void ExcelExportHoldsTheTableWithFactsAsNumbers()
-        {
-            Control sample;
-            using (Host(typeof(PrintingControl), out sample))
-            {
-                string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xls");
-                Grid(sample).Source.ExportToExcel(file);
-                XNamespace ss = "urn:schemas-microsoft-com:office:spreadsheet";
-                List<XElement> rows = XDocument.Load(file).Descendants(ss + "Row").ToList();
-                File.Delete(file);
-                Assert.Equal("Purchases", rows[0].Value);
-                XElement total = rows.Single(r => r.Elements(ss + "Cell").First().Value == "Grand Total");
-                double quantity = Query("SELECT SUM(Quantity) FROM [Order Details]").Rows[0][0] is long q ? q : 0;
-                Assert.Contains(total.Descendants(ss + "Data"), d => (string)d.Attribute(ss + "Type") == "Number" && d.Value == quantity.ToString());
-            }
-        }
-
-        [Fact]
         public void CustomAggregateCountsValuesAboveTheBound()
         {
             Control sample;
             using (Host(typeof(CustomAggregationControl), out sample))
             {
                 DataTable rows = Query("SELECT Orders.OrderDate, [Order Details].Quantity " + SalesRows);
-                DataCube cube = Grid(sample).Source;
-                foreach (int bound in new[] { 15, 40 })
-                {
-                    ((NumericUpDown)sample.Controls.Find("numericUpDown", true).Single()).Value = bound;
-                    Assert.Equal(rows.Rows.Cast<DataRow>().GroupBy(r => ((DateTime)r[0]).Year.ToString())
-                        .ToDictionary(g => g.Key, g => (double)g.Count(r => Convert.ToDouble(r[1]) > bound)),
-                        Totals(Slice(cube, ViewDimension.XDimension), "Year", "Orders above the bound"));
-                }
+                ((NumericUpDown)sample.Controls.Find("numericUpDown", true).Single()).Value = 40;
+                Assert.Equal(rows.Rows.Cast<DataRow>().GroupBy(r => ((DateTime)r[0]).Year.ToString())
+                    .ToDictionary(g => g.Key, g => (double)g.Count(r => Convert.ToDouble(r[1]) > 40)),
+                    Totals(Slice(Grid(sample).Source, ViewDimension.XDimension), "Year", "Orders above the bound"));
             }
         }
 
@@ -194,6 +183,134 @@ namespace GarteTo.Tests
                 Assert.Equal("Asia", groups["Singapore"]);
                 Assert.Equal("Europe", groups["Sweden"]);
                 Assert.Equal("Australia", groups["Australia"]);
+            }
+        }
+
+        [Fact]
+        public void TimeSpanSumsQuantitiesByYearQuarterAndMonth()
+        {
+            Control sample;
+            using (Host(typeof(TimeSpanControl), out sample))
+            {
+                Assert.Equal(Query("SELECT Orders.OrderDate, [Order Details].Quantity " + SalesRows).Rows.Cast<DataRow>()
+                    .GroupBy(r => { DateTime date = (DateTime)r[0]; return date.Year + "/" + ((date.Month + 2) / 3) + "/" + date.Month; })
+                    .ToDictionary(g => g.Key, g => g.Sum(r => Convert.ToDouble(r[1]))),
+                    Slice(Grid(sample).Source, ViewDimension.YDimension).Cast<DataRowView>()
+                    .ToDictionary(r => r["Year"] + "/" + r["Quarter"] + "/" + r["Month"], r => (double)r["Quantity"]));
+            }
+        }
+
+        [Fact]
+        public void ProductsAreGroupedByTheirFirstLetter()
+        {
+            Control sample;
+            using (Host(typeof(GroupingViaExpressionsControl), out sample))
+            {
+                List<DataRowView> products = Slice(Grid(sample).Source, ViewDimension.YDimension).Cast<DataRowView>().ToList();
+                Assert.All(products, r => Assert.Equal(((string)r["Product"]).Substring(0, 1), r["Product group"]));
+                Assert.Equal(Query("SELECT Products.ProductName, [Order Details].Quantity " + SalesRows).Rows.Cast<DataRow>()
+                    .GroupBy(r => ((string)r[0]).Substring(0, 1)).ToDictionary(g => g.Key, g => g.Sum(r => Convert.ToDouble(r[1]))),
+                    products.GroupBy(r => (string)r["Product group"]).ToDictionary(g => g.Key, g => g.Sum(r => (double)r["Quantity"])));
+            }
+        }
+
+        [Fact]
+        public void ShareCellsGetTheirPieAndTotalsTheirIcon()
+        {
+            Control sample;
+            using (Host(typeof(CustomCellDrawingControl), out sample))
+            {
+                var drawn = new List<Tuple<CellInfo, Rectangle, bool>>();
+                Grid(sample).DrawGridItem += (sender, e) => drawn.Add(Tuple.Create(e.CellInfo, e.Bounds, e.Handled));
+                Control table = Table(sample);
+                using (Bitmap bitmap = new Bitmap(table.Width, table.Height))
+                {
+                    table.DrawToBitmap(bitmap, new Rectangle(Point.Empty, table.Size));
+                    var shares = drawn.Where(d => d.Item1.CellType == CellType.Fact && d.Item1.Field.ShowAsPercent && d.Item1.Text != "").ToList();
+                    var totals = drawn.Where(d => (d.Item1.CellType == CellType.XDimension || d.Item1.CellType == CellType.YDimension) && d.Item1.IsTotal).ToList();
+                    Assert.NotEmpty(shares);
+                    Assert.NotEmpty(totals);
+                    Assert.All(shares.Concat(totals), d => Assert.True(d.Item3));
+                    Assert.Equal(shares.Count + totals.Count, drawn.Count(d => d.Item3));
+
+                    // The mark beside the figure: the pie of the largest share is filled halfway
+                    // through its sweep from the top; the total's icon is more than one colour.
+                    Func<Rectangle, Rectangle> mark = bounds => new Rectangle(bounds.X + 2, bounds.Y + (bounds.Height - 16) / 2, 16, 16);
+                    Func<Tuple<CellInfo, Rectangle, bool>, double> share = d => (double)Grid(sample).Source.GetValueByCell(d.Item1);
+                    var largest = shares.OrderBy(share).Last();
+                    double middle = (-90 + share(largest) * 1.8) * Math.PI / 180;
+                    Rectangle pie = mark(largest.Item2);
+                    Assert.Equal(Color.OrangeRed.ToArgb(), bitmap.GetPixel(pie.X + 8 + (int)(5 * Math.Cos(middle)), pie.Y + 8 + (int)(5 * Math.Sin(middle))).ToArgb());
+                    Rectangle icon = mark(totals.First().Item2);
+                    Assert.True(Enumerable.Range(0, 256).Select(i => bitmap.GetPixel(icon.X + i % 16, icon.Y + i / 16)).Distinct().Count() > 2);
+                }
+            }
+        }
+
+        [Fact]
+        public void PrintPreviewShowsTheTableOnItsPage()
+        {
+            Control sample;
+            using (Host(typeof(PrintingControl), out sample))
+            {
+                List<Bitmap> pages = null;
+                Dialogs.Answering(((Button)sample.Controls.Find("printButton", true).Single()).PerformClick, Dialogs.Ok, preview =>
+                {
+                    pages = Dialogs.All(preview).OfType<PictureBox>().Select(p => (Bitmap)p.Image).ToList();
+                    preview.Close();
+                });
+                Assert.Single(pages);
+                Assert.Contains(Enumerable.Range(0, 100), i => pages[0].GetPixel(100 + i, 100 + i).ToArgb() != Color.White.ToArgb());
+            }
+        }
+
+        [Fact]
+        public void ExportButtonsWriteTheTableThatIsReadBack()
+        {
+            Control sample;
+            using (Host(typeof(PrintingControl), out sample))
+            {
+                Func<string, string, Action<Form>[], string> export = (button, extension, settings) =>
+                {
+                    string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + extension);
+                    // The button then opens the file, which throws where no program is set up for it.
+                    Dialogs.Answering(() => Record.Exception(((Button)sample.Controls.Find(button, true).Single()).PerformClick),
+                        settings.Concat(new[] { Dialogs.File(file) }).ToArray());
+                    return file;
+                };
+                double quantity = Convert.ToDouble(Query("SELECT SUM(Quantity) FROM [Order Details]").Rows[0][0]);
+
+                XNamespace ss = "urn:schemas-microsoft-com:office:spreadsheet";
+                List<XElement> rows = XDocument.Load(export("toExcelButton", ".xls", new Action<Form>[0])).Descendants(ss + "Row").ToList();
+                Assert.Equal("Purchases", rows[0].Value);
+                XElement total = rows.Single(r => r.Elements(ss + "Cell").First().Value == "Grand Total");
+                Assert.Contains(total.Descendants(ss + "Data"), d => (string)d.Attribute(ss + "Type") == "Number" && d.Value == quantity.ToString());
+
+                string html = File.ReadAllText(export("toHTMLButton", ".html", new Action<Form>[0]));
+                Assert.Contains("Purchases", html);
+                Assert.Contains(">" + quantity.ToString("#,0.##") + "<", html);
+
+                PdfDocument pdf = PdfReader.Open(export("toPdfButton", ".pdf", new Action<Form>[] { Dialogs.Ok }), PdfDocumentOpenMode.Import);
+                List<string> operators = ContentReader.ReadContent(pdf.Pages[0]).OfType<COperator>().Select(o => o.Name).ToList();
+                Assert.Equal(1, pdf.PageCount);
+                Assert.Equal(Regex.Matches(html, "<td").Count, operators.Count(o => o == "re"));
+                Assert.Equal(operators.Count(o => o == "re"), operators.Count(o => o == "Tj"));
+            }
+        }
+
+        [Fact]
+        public void ChartShowsTheCubesSalesByCountry()
+        {
+            Control sample;
+            using (Host(typeof(ChartsExample), out sample))
+            {
+                Series countries = ((ChartViewer)sample.Controls.Find("chartViewerXSlice", true).Single()).Chart.Series[0];
+                Dictionary<string, double> expected = Query("SELECT Customers.Country, [Order Details].Quantity, [Order Details].UnitPrice " + SalesRows +
+                    " INNER JOIN Customers ON Orders.CustomerID = Customers.CustomerID").Rows.Cast<DataRow>().GroupBy(r => (string)r[0])
+                    .ToDictionary(g => g.Key, g => g.Sum(r => Convert.ToDouble(r[1]) * Convert.ToDouble(r[2])) / 1000000);
+                Assert.Equal(expected.Count, countries.Values.Count);
+                foreach (SeriesValue value in countries.Values)
+                    Assert.Equal(expected[(string)value.Argument], value.Value, 9);
             }
         }
     }

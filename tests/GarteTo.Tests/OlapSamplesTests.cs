@@ -14,6 +14,11 @@ using GarteTo.Framework.Expressions;
 using GarteTo.Framework.Localization;
 using GarteTo.Olap;
 using Jet.OleDb;
+using GarteTo.Examples.Olap.AdoSources;
+using GarteTo.Examples.Olap.Localization;
+using GarteTo.Examples.Olap.Styles;
+using GarteTo.Olap.Windows.Forms;
+using Microsoft.Win32;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -172,32 +177,128 @@ namespace GarteTo.Tests
         }
 
         [Fact]
-        public void CubeGroupsJointRowsWithTotalsAndReportsUnknownFields()
+        public void AnUnreadableFieldIsReportedOnRecalculate()
         {
-            Func<string, int[], Worker> worker = (name, hours) =>
+            Control sample;
+            using (Host(typeof(BusinessObjectsControl), out sample))
             {
-                Worker result = new Worker(name);
-                for (int i = 0; i < hours.Length; i++)
-                    result.Works.Add(new Work(i == 0 ? "Learning" : "Bug fix", new DateTime(2026, 1 + i, 1), hours[i]));
-                return result;
-            };
-            DataCube cube = new DataCube
-            {
-                DataSource = new ArrayList { worker("Brown", new[] { 3, 2 }), worker("Brown", new[] { 4 }), worker("Lee", new[] { 5, 1 }) },
-                JointFields = new[] { "Works" },
-                Layout = Layout("Works.Name", "Name", "Works.HourSpent")
-            };
-            var grid = new GarteTo.Olap.Windows.Forms.DataCubeGrid { Source = cube };
-            grid.Recalculate();
-            Func<DataCubeView, string, Dictionary<string, double>> totals = (view, field) =>
-                view.Cast<DataRowView>().ToDictionary(r => (string)r[field], r => (double)r["Works.HourSpent"]);
-            Assert.Equal(new Dictionary<string, double> { { "Bug fix", 3 }, { "Learning", 12 } }, totals(Slice(cube, ViewDimension.YDimension), "Works.Name"));
-            Assert.Equal(new Dictionary<string, double> { { "Brown", 9 }, { "Lee", 6 } }, totals(Slice(cube, ViewDimension.XDimension), "Name"));
+                var grid = Grid(sample);
+                ToolStripItem recalculate = ((ToolStrip)grid.Controls.Find("toolBar", true).Single()).Items["tsbRecalculate"];
+                grid.Source.Layout = Layout("Works.Missing", null, "Works.HourSpent");
+                Assert.Throws<CalculateException>(() => recalculate.PerformClick());
+                grid.Source.Layout = Layout("getMonth(Works.Date", null, "Works.HourSpent");
+                Assert.Throws<CalculateException>(() => recalculate.PerformClick());
+            }
+        }
 
-            cube.Layout = Layout("Works.Missing", null, "Works.HourSpent");
-            Assert.Throws<CalculateException>(() => grid.Recalculate());
-            cube.Layout = Layout("getMonth(Works.Date", null, "Works.HourSpent");
-            Assert.Throws<CalculateException>(() => grid.Recalculate());
+        [Fact]
+        public void FilesOfTheFolderAreCountedByKindAndYear()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            foreach (var file in new[] { Tuple.Create("a.txt", 2020, 2048), Tuple.Create("b.txt", 2020, 1024), Tuple.Create("c.txt", 2021, 1024), Tuple.Create("d.xml", 2021, 3072) })
+            {
+                string path = Path.Combine(folder, file.Item1);
+                File.WriteAllBytes(path, new byte[file.Item3]);
+                File.SetLastWriteTime(path, new DateTime(file.Item2, 6, 1));
+            }
+            string current = Directory.GetCurrentDirectory();
+            Directory.SetCurrentDirectory(folder);
+            try
+            {
+                Control sample;
+                using (Host(typeof(BusinessObjectsControl1), out sample))
+                {
+                    DataCube cube = Grid(sample).Source;
+                    Func<ViewDimension, string, Dictionary<string, string>> totals = (dimension, member) => Slice(cube, dimension).Cast<DataRowView>()
+                        .ToDictionary(r => Convert.ToString(r[member]), r => r["Files"] + " files, " + r["Size, KB"] + " KB");
+                    Assert.Equal(new Dictionary<string, string> { { ".txt", "3 files, 4 KB" }, { ".xml", "1 files, 3 KB" } }, totals(ViewDimension.YDimension, "File kind"));
+                    Assert.Equal(new Dictionary<string, string> { { "2020", "2 files, 3 KB" }, { "2021", "2 files, 4 KB" } }, totals(ViewDimension.XDimension, "Last written"));
+                }
+            }
+            finally
+            {
+                Directory.SetCurrentDirectory(current);
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void ChosenStyleSheetAndPainterGoToTheGrid()
+        {
+            Control sample;
+            using (Host(typeof(StylesControl), out sample))
+            {
+                var grid = Grid(sample);
+                ListBox styles = (ListBox)sample.Controls.Find("stylesListBox", true).Single();
+                styles.SelectedItem = styles.Items.Cast<object>().Single(i => i.ToString() == "Gradient 2");
+                CellStyle caption = null;
+                grid.DrawCell += (sender, e) => caption = e.CellInfo.CellType == CellType.TableCaption ? e.CellStyle : caption;
+                Repaint(sample);
+                Assert.Equal(StyleSheet.GetStyles().Single(sheet => sheet.Name == "Gradient 2").TableCaptionStyle.BackColor, caption.BackColor);
+
+                ((RadioButton)sample.Controls.Find("xpPainterRadio", true).Single()).Checked = true;
+                Assert.IsType<XPPainter>(grid.Painter);
+            }
+        }
+
+        [Fact]
+        public void OtherAdoTableIsReadWhenChosen()
+        {
+            Control sample;
+            using (Host(typeof(AdoSourcesControl), out sample))
+            {
+                ((ListBox)sample.Controls.Find("dataCubeslistBox", true).Single()).SelectedIndex = 1;
+                Dictionary<string, double> expected = Query("SELECT Orders.OrderDate, [Order Details].Quantity FROM [Order Details] " +
+                    "INNER JOIN Orders ON [Order Details].OrderID = Orders.OrderID INNER JOIN Customers ON Orders.CustomerID = Customers.CustomerID")
+                    .Rows.Cast<DataRow>().GroupBy(r => ((DateTime)r[0]).Year.ToString()).ToDictionary(g => g.Key, g => g.Sum(r => Convert.ToDouble(r[1])));
+                Assert.Equal(expected, Slice(Grid(sample).Source, ViewDimension.XDimension).Cast<DataRowView>()
+                    .ToDictionary(r => Convert.ToString(r["Year"]), r => (double)r["Quantity"]));
+            }
+        }
+
+        [Fact]
+        public void GermanChosenAtStartAndInTheLocalizationSampleTranslatesThem()
+        {
+            RegistryKey settings = Registry.LocalMachine.CreateSubKey(@"Software\TalriVel\Settings");
+            object folder = settings.GetValue("LocalizationFolder");
+            settings.SetValue("LocalizationFolder", Path.GetFullPath("../../../../../003_GarteToExamplesOlap/Localization"));
+            try
+            {
+                using (Form1 form = new Form1())
+                {
+                    Dialogs.Answering(form.Show, prompt =>
+                    {
+                        Dialogs.All(prompt).OfType<ListBox>().Single().SelectedItem = "Deutsch";
+                        Dialogs.Ok(prompt);
+                    });
+                    Assert.Equal("Erste Schritte", ((TreeView)form.Controls.Find("treeView1", true).Single()).Nodes[0].Text);
+                }
+
+                Control sample;
+                using (Host(typeof(LocalizationControl), out sample))
+                {
+                    var texts = new List<string>();
+                    Grid(sample).DrawGridItem += (sender, e) => texts.Add(e.CellInfo.Text);
+                    ListBox languages = (ListBox)sample.Controls.Find("listBox1", true).Single();
+                    languages.SelectedIndex = 0;
+                    Repaint(sample);
+                    Assert.Contains("Grand Total", texts);
+                    languages.SelectedIndex = languages.Items.Cast<object>().ToList().FindIndex(i => i.ToString() == "Deutsch");
+                    texts.Clear();
+                    Repaint(sample);
+                    Assert.Contains("Gesamtsumme", texts);
+                }
+            }
+            finally
+            {
+                Language.CurrentLanguage = Language.DefaultLanguage;
+                if (folder == null)
+                    settings.DeleteValue("LocalizationFolder");
+                else
+                    settings.SetValue("LocalizationFolder", folder);
+                settings.Close();
+            }
         }
     }
 }

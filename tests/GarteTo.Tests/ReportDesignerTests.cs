@@ -25,9 +25,9 @@ namespace GarteTo.Tests
 
         /// <summary>
         /// Runs the program's Main on the arguments. Message boxes are closed as they come, their
-        /// captions kept; the designer is closed once shown, its structure's first line kept.
+        /// messages kept; the designer is closed once shown, its structure's first line kept.
         /// </summary>
-        private static string Start(List<string> captions, params string[] args)
+        private static string Start(List<string> messages, params string[] args)
         {
             string structure = null;
             using (Timer timer = new Timer { Interval = 100 })
@@ -44,7 +44,7 @@ namespace GarteTo.Tests
                         }
                         else if (form.GetType().Name != "Splash")
                         {
-                            captions.Add(form.Text);
+                            messages.Add(form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form) as string);
                             form.Close();
                         }
                     }
@@ -58,9 +58,9 @@ namespace GarteTo.Tests
         [Fact]
         public void EmptyStartOpensTheDesignerWithoutDocument()
         {
-            var captions = new List<string>();
-            Assert.Equal("", Start(captions));
-            Assert.Empty(captions);
+            var messages = new List<string>();
+            Assert.Equal("", Start(messages));
+            Assert.Empty(messages);
         }
 
         [Fact]
@@ -68,9 +68,9 @@ namespace GarteTo.Tests
         {
             string file = Template("<root type=\"GarteTo.Reporting.DOM.Document\" version=\"2\" Name=\"Invoice\"><Page type=\"GarteTo.Reporting.DOM.Page\" Name=\"Page1\" /></root>");
             File.SetLastWriteTimeUtc(file, DateTime.UtcNow.AddHours(-1));
-            var captions = new List<string>();
-            Assert.Equal("Invoice (Document)", Start(captions, file));
-            Assert.Empty(captions);
+            var messages = new List<string>();
+            Assert.Equal("Invoice (Document)", Start(messages, file));
+            Assert.Empty(messages);
             Assert.True(File.GetLastWriteTimeUtc(file) > DateTime.UtcNow.AddMinutes(-1));
             Assert.Equal("Page1", (string)XDocument.Load(file).Root.Element("Page").Attribute("Name"));
             File.Delete(file);
@@ -80,9 +80,9 @@ namespace GarteTo.Tests
         public void OldTemplateIsConvertedAndSavedInTheNewForm()
         {
             string file = Template("<Document Name=\"Letter\"><TextBox Name=\"Greeting\" /></Document>");
-            var captions = new List<string>();
-            Assert.Equal("Letter (Document)", Start(captions, file));
-            Assert.Equal(new[] { "Information" }, captions);
+            var messages = new List<string>();
+            Assert.Equal("Letter (Document)", Start(messages, file));
+            Assert.Single(messages);
             XElement saved = XDocument.Load(file).Root;
             Assert.Equal("2", (string)saved.Attribute("version"));
             Assert.Equal("GarteTo.Reporting.DOM.TextBox", (string)saved.Element("TextBox").Attribute("type"));
@@ -95,9 +95,9 @@ namespace GarteTo.Tests
             foreach (string xml in new[] { "<root version=\"2\"><broken", "<root type=\"GarteTo.Charts.Chart\" version=\"2\" />" })
             {
                 string file = Template(xml);
-                var captions = new List<string>();
-                Assert.Equal("", Start(captions, file));
-                Assert.Equal(new[] { "SharpShooter Reports" }, captions);
+                var messages = new List<string>();
+                Assert.Equal("", Start(messages, file));
+                Assert.StartsWith(xml.Contains("broken") ? "File is corrupted." : "File cannot be loaded.\n", messages.Single());
                 Assert.Equal(xml, File.ReadAllText(file));
                 File.Delete(file);
             }
