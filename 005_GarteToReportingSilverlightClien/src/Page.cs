@@ -58,10 +58,20 @@ namespace GarteTo.Reporting.Silverlight.Client
                 xamlContent = value;
                 PageContent = (FrameworkElement)XamlReader.Parse(value);
                 FontsManager fonts = viewManager.DocumentManager.FontsManager;
-                fonts.FontLoaded += (sender, e) => PageContent.Dispatcher.BeginInvoke(new Action(() => SetFonts(fonts)));
-                foreach (string fontFamily in XDocument.Parse(value).Descendants().Select(e => (string)e.Attribute("FontFamily")).Where(f => f != null).Distinct())
+                string[] families = XDocument.Parse(value).Descendants().Select(e => (string)e.Attribute("FontFamily")).Where(f => f != null).Distinct().ToArray();
+                // The manager outlives the document: the page stops listening once all its fonts are in.
+                EventHandler<EventArgs> fontLoaded = null;
+                Action setFonts = () =>
+                {
+                    SetFonts(fonts);
+                    if (families.All(f => fonts.GetFont(f) != null))
+                        fonts.FontLoaded -= fontLoaded;
+                };
+                fontLoaded = (sender, e) => PageContent.Dispatcher.BeginInvoke(setFonts);
+                fonts.FontLoaded += fontLoaded;
+                foreach (string fontFamily in families)
                     fonts.RequestFont(fontFamily);
-                SetFonts(fonts);
+                setFonts();
                 IsLoading = false;
                 if (Loaded != null)
                     Loaded(this, EventArgs.Empty);
