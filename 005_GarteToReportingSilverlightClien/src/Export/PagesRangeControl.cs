@@ -76,6 +76,17 @@ namespace GarteTo.Reporting.Silverlight.Client.Export
             InitializeComponent();
             Loaded += new RoutedEventHandler(PagesRangeControl_Loaded);
             pageRange.TextChanged += new TextChangedEventHandler(pageRange_TextChanged);
+            pageRangeAll.Checked += new RoutedEventHandler(pageRangeMode_Checked);
+            pageRangePages.Checked += new RoutedEventHandler(pageRangeMode_Checked);
+        }
+
+        /// <summary>
+        /// The range is valid or not by the mode as well as by the text, so a change of mode
+        /// validates again.
+        /// </summary>
+        void pageRangeMode_Checked(object sender, RoutedEventArgs e)
+        {
+            ValidateValue();
         }
 
         /// <summary>

@@ -463,8 +463,10 @@ namespace GarteTo.Reporting.Silverlight.Client.Export
             reportViewer.PdfExportOption.Compress = compress.IsChecked.HasValue && compress.IsChecked.Value;
             reportViewer.PdfExportOption.EmbedFonts = embedFonts.IsChecked.HasValue && embedFonts.IsChecked.Value;
             reportViewer.PdfExportOption.SecurityLevel = GetEncryptionLevel2();
-            reportViewer.PdfExportOption.UserPassword = documentOpenPassword.Password;
-            reportViewer.PdfExportOption.ChangePermissionsPassword = changeParmissionsPasword.Password;
+            // A password is kept only while its box asks for it, as in the option string, so a
+            // reload ticks the boxes as they were left.
+            reportViewer.PdfExportOption.UserPassword = OneOrZero(requiredPass) == 1 ? documentOpenPassword.Password : String.Empty;
+            reportViewer.PdfExportOption.ChangePermissionsPassword = OneOrZero(generateChangePermissions) == 0 ? changeParmissionsPasword.Password : String.Empty;
             reportViewer.PdfExportOption.AllowPrinting = allowPrinting.IsChecked.HasValue && allowPrinting.IsChecked.Value;
             reportViewer.PdfExportOption.AllowCommenting = allowCommenting.IsChecked.HasValue && allowCommenting.IsChecked.Value;
             reportViewer.PdfExportOption.AllowChangingDocument = allowChanging.IsChecked.HasValue && allowChanging.IsChecked.Value;
@@ -495,8 +497,8 @@ namespace GarteTo.Reporting.Silverlight.Client.Export
                                                     OneOrZero(allowCommenting),
                                                     OneOrZero(allowChanging),
                                                     OneOrZero(allowCopying),
-                                                    OneOrZero(requiredPass) == 1? documentOpenPassword.Password : String.Empty,
-                                                    OneOrZero(generateChangePermissions) == 0? changeParmissionsPasword.Password : String.Empty,
+                                                    OneOrZero(requiredPass) == 1? Uri.EscapeDataString(documentOpenPassword.Password) : String.Empty,
+                                                    OneOrZero(generateChangePermissions) == 0? Uri.EscapeDataString(changeParmissionsPasword.Password) : String.Empty,
                                                     OneOrZero(reuseImage)
                                                    );
                 // Saving runs only after the option string is built and validation has passed, so
