@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using GarteTo.Charts;
@@ -38,6 +39,26 @@ namespace GarteTo.Tests
             return Find<Panel>(form, "hostPanel").Controls[0];
         }
 
+        /// <summary>
+        /// Paints the label as a window does when only its left half is uncovered.
+        /// </summary>
+        internal static Bitmap PaintedLeftHalf(Label label)
+        {
+            Bitmap bitmap = new Bitmap(label.Width, label.Height);
+            using (Graphics graphics = Graphics.FromImage(bitmap))
+                typeof(Control).GetMethod("OnPaint", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(label,
+                    new object[] { new PaintEventArgs(graphics, new Rectangle(0, 0, label.Width / 2, label.Height)) });
+            return bitmap;
+        }
+
+        internal static void AssertBorderOnlyAtTheEdge(Label label)
+        {
+            Bitmap painted = PaintedLeftHalf(label);
+            int border = Color.FromArgb(236, 204, 83).ToArgb();
+            Assert.Equal(border, painted.GetPixel(label.Width - 1, label.Height / 2).ToArgb());
+            Assert.NotEqual(border, painted.GetPixel(label.Width / 2 - 1, label.Height / 2).ToArgb());
+        }
+
         static SamplesForm ShownSamplesForm()
         {
             SamplesForm form = new SamplesForm();
@@ -64,6 +85,7 @@ namespace GarteTo.Tests
                     }
                 }
                 Assert.Equal(112, samples);
+                AssertBorderOnlyAtTheEdge(Find<Label>(form, "descriptionLabel"));
             }
         }
 

@@ -161,6 +161,7 @@ namespace GarteTo.Tests
                     Assert.Equal("ADO.NET sources", tree.SelectedNode.Text);
                     button("< Previous").PerformClick();
                     Assert.Equal("Custom cell drawing", tree.SelectedNode.Text);
+                    ChartSamplesTests.AssertBorderOnlyAtTheEdge((Label)form.Controls.Find("descriptionLabel", true).Single());
                 }
             }
             finally

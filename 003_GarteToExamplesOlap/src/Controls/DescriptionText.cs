@@ -19,9 +19,10 @@ namespace GarteTo.Examples.Olap.Controls
 			// The hint must be set before base painting so the label text uses it.
 			e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
 			base.OnPaint(e);
-			// One is subtracted because a pen outline covers width+1 pixels; a 100-pixel clip ends
+			// One is subtracted because a pen outline covers width+1 pixels; a 100-pixel label ends
 			// at x=99.
-			e.Graphics.DrawRectangle(new Pen(Color.FromArgb(236, 204, 83)), 0, 0, e.ClipRectangle.Right - 1, e.ClipRectangle.Bottom - 1);
+			using (Pen pen = new Pen(Color.FromArgb(236, 204, 83)))
+				e.Graphics.DrawRectangle(pen, 0, 0, ClientRectangle.Right - 1, ClientRectangle.Bottom - 1);
 		}
 	}
 }

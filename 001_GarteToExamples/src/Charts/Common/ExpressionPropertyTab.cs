@@ -50,6 +50,7 @@ namespace GarteTo.Examples.Charts.Common
 				Graphics g = Graphics.FromImage(small_bitmap);
 				g.DrawImage(large_bitmap, 0, 0);
 				g.Dispose();
+				large_bitmap.Dispose();
 				return small_bitmap;
 			}
 		}

@@ -36,9 +36,10 @@ namespace GarteTo.Examples.Charts.Controls
 
             base.OnPaint(e);            
 
-            // Drawn after the text so the border sits on top; minus one keeps it inside, e.g. clip
-            // right 100 draws at x 99.
-            e.Graphics.DrawRectangle(new Pen(Color.FromArgb(236, 204, 83)), 0, 0, e.ClipRectangle.Right - 1, e.ClipRectangle.Bottom - 1);           
+            // Drawn after the text so the border sits on top; minus one keeps it inside, e.g. a
+            // width of 100 draws at x 99.
+            using (Pen pen = new Pen(Color.FromArgb(236, 204, 83)))
+                e.Graphics.DrawRectangle(pen, 0, 0, ClientRectangle.Right - 1, ClientRectangle.Bottom - 1);           
         }
 
         #endregion
