@@ -17,8 +17,10 @@ namespace ReportDesigner
     {
         public GarteTo.Reporting.DOM.Document GetSubReportTemplate(string name)
         {
-            // The name is used as a path as given; a missing file yields null rather than an
-            // exception.
+            // The name is a path as given, or a name from GetAvailableTemplateNames; a missing file
+            // yields null rather than an exception.
+            if (!File.Exists(name))
+                name = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), name + ".rst");
             if (File.Exists(name))
                 return (Document)XSerializationManager.Read(name);
             return null;

@@ -87,8 +87,8 @@ namespace ReportDesigner
 	                        // either conversion or deserialization reads from the start.
 	                        fs.Position = 0;
 	                        // A template with no version attribute, or an empty one, is taken to
-	                        // be in the older format and converted in memory; the file on disk is
-	                        // left as is.
+	                        // be in the older format and converted in memory; the user is told, and
+	                        // the file is written in the new format below.
 	                        if (version == null || version.Length == 0)
 	                        {
 	                            MemoryStream tmpStream = new MemoryStream();

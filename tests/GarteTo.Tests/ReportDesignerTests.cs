@@ -113,7 +113,12 @@ namespace GarteTo.Tests
             string file = Template("<root type=\"GarteTo.Reporting.DOM.Document\" version=\"2\" Name=\"Footer\" />");
             Assert.Equal("Footer", resolver.GetSubReportTemplate(file).Name);
             Assert.Null(resolver.GetSubReportTemplate(file + ".missing"));
-            File.Delete(file);
+            string listed = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), Path.GetFileName(file));
+            File.Move(file, listed);
+            string name = Path.GetFileNameWithoutExtension(listed);
+            Assert.Contains(name, resolver.GetAvailableTemplateNames().Cast<string>());
+            Assert.Equal("Footer", resolver.GetSubReportTemplate(name).Name);
+            File.Delete(listed);
         }
     }
 }
