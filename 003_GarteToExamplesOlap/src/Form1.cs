@@ -159,7 +159,13 @@ namespace GarteTo.Examples.Olap {
 
         void InitTree() {
             // Clear both the tree and the sample list together, so that Previous/Next indexes
-            // never point at nodes from an earlier build.
+            // never point at nodes from an earlier build. The samples made for those nodes are
+            // not shown again, so they are released.
+            foreach(TreeNode node in _selectableNodes) {
+                SampleTag tag = (SampleTag)node.Tag;
+                if(tag.Control != null)
+                    tag.Control.Dispose();
+            }
             this.treeView1.Nodes.Clear();
             _selectableNodes.Clear();
             //-------------------------------------GETTING STARTED
@@ -193,7 +199,7 @@ namespace GarteTo.Examples.Olap {
             TreeNode dataSourcesTreeNode = AddNode(
                 Language.CurrentLanguage.GetString("Olap.SamplesCenter", "DataSources", "Data sources"),
                 null, null,
-                Language.CurrentLanguage.GetString("Chart.SamplesCenter", "DataSourcesDescription", "These examples demonstrate work with data sources."));
+                Language.CurrentLanguage.GetString("Olap.SamplesCenter", "DataSourcesDescription", "These examples demonstrate work with data sources."));
 
             AddNode(
                 Language.CurrentLanguage.GetString("Olap.SamplesCenter", "ADO.NETSources", "ADO.NET sources"),
@@ -296,8 +302,8 @@ namespace GarteTo.Examples.Olap {
         }
 
         /// <summary>
-        /// Folder nodes only update the description text. Everything else is done only for nodes
-        /// whose tag has a control type.
+        /// Folder nodes only update the description text and the Previous/Next buttons. Everything
+        /// else is done only for nodes whose tag has a control type.
         /// </summary>
         private void treeView1_AfterSelect(object sender, TreeViewEventArgs e) {
             Cursor = Cursors.WaitCursor;
@@ -306,12 +312,12 @@ namespace GarteTo.Examples.Olap {
                 if(e.Node != null) {
                     SampleTag tag = e.Node.Tag as SampleTag;
                     descriptionLabel.Text = tag.Description;
+                    SetNextPreviousButtonState(e.Node);
                     if(tag.ControlType != null) {
                         Control sampleControl = LoadSampleControl(tag);
                         ShowSample(sampleControl);
                         ShowCodePage(tag);
                         ShowDiscriptionPage(tag);
-                        SetNextPreviousButtonState(e.Node);
                     }
                 }
             }

@@ -369,7 +369,8 @@ namespace GarteTo.Examples.Olap.Localization
 					try
 					{
 						LocalizationFile locFile = new LocalizationFile();
-						locFile.Read(files[i].OpenRead());
+						using(Stream stream = files[i].OpenRead())
+							locFile.Read(stream);
 						Language language = new Language();
 						language.AddLocalizationFile(locFile);
 						this.listBox1.Items.Add(new LocalizationInfo(language,locFile.Description));
