@@ -169,9 +169,10 @@ namespace ToolBoxUtils
         /// </summary>
         static void ManipulationsWithProjects(DTE dte)
         {
-            string randomFilename = System.IO.Path.GetFileNameWithoutExtension(System.IO.Path.GetTempFileName());
-            // GetTempFileName creates an empty file; only its name without the extension is
-            // reused, as a folder name under the temp path.
+            string tempFileName = System.IO.Path.GetTempFileName();
+            string randomFilename = System.IO.Path.GetFileNameWithoutExtension(tempFileName);
+            // GetTempFileName creates an empty file, deleted at the end; only its name without the
+            // extension is reused, as a folder name under the temp path.
             string projectDirectory = String.Format("{0}{1}", System.IO.Path.GetTempPath(), randomFilename);
             Solution2 solution = dte.Solution as Solution2;
             Project tempProject = null;
@@ -199,6 +200,7 @@ namespace ToolBoxUtils
                 }
             }
             dte.Solution.Close(false);
+            System.IO.File.Delete(tempFileName);
         }
 
         public void Register()
