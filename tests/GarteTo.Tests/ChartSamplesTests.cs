@@ -40,23 +40,20 @@ namespace GarteTo.Tests
         }
 
         /// <summary>
-        /// Paints the label as a window does when only its left half is uncovered.
+        /// Paints the label as a window does when only its left half is uncovered: the border stays
+        /// at the label's edge.
         /// </summary>
-        internal static Bitmap PaintedLeftHalf(Label label)
-        {
-            Bitmap bitmap = new Bitmap(label.Width, label.Height);
-            using (Graphics graphics = Graphics.FromImage(bitmap))
-                typeof(Control).GetMethod("OnPaint", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(label,
-                    new object[] { new PaintEventArgs(graphics, new Rectangle(0, 0, label.Width / 2, label.Height)) });
-            return bitmap;
-        }
-
         internal static void AssertBorderOnlyAtTheEdge(Label label)
         {
-            Bitmap painted = PaintedLeftHalf(label);
-            int border = Color.FromArgb(236, 204, 83).ToArgb();
-            Assert.Equal(border, painted.GetPixel(label.Width - 1, label.Height / 2).ToArgb());
-            Assert.NotEqual(border, painted.GetPixel(label.Width / 2 - 1, label.Height / 2).ToArgb());
+            using (Bitmap painted = new Bitmap(label.Width, label.Height))
+            {
+                using (Graphics graphics = Graphics.FromImage(painted))
+                    typeof(Control).GetMethod("OnPaint", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(label,
+                        new object[] { new PaintEventArgs(graphics, new Rectangle(0, 0, label.Width / 2, label.Height)) });
+                int border = Color.FromArgb(236, 204, 83).ToArgb();
+                Assert.Equal(border, painted.GetPixel(label.Width - 1, label.Height / 2).ToArgb());
+                Assert.NotEqual(border, painted.GetPixel(label.Width / 2 - 1, label.Height / 2).ToArgb());
+            }
         }
 
         static SamplesForm ShownSamplesForm()
