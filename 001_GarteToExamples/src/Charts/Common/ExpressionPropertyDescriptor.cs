@@ -149,7 +149,6 @@ namespace GarteTo.Examples.Charts.Common
 
 		public override void SetValue(object component, object value)
 		{
-			string val = GetBinding(component).Expression;
 			string expression = (string)value;
 
 			// Blank or whitespace-only text removes the binding instead of storing an empty
@@ -160,7 +159,7 @@ namespace GarteTo.Examples.Charts.Common
 			}
 			else
 			{
-				GetBinding(component).Expression = (string)value;
+				GetBinding(component).Expression = expression;
 			}
 
 			this.OnValueChanged(this, new EventArgs());

@@ -189,24 +189,24 @@ namespace GarteTo.Examples.Charts.DataSources
 			InitDataSet();
 			this.chartViewer1.DataSources.Add(new ChartDataSource(this.dataTable1, "Table") );
 			// Reset once more after registering so the chart reads the seeded rows.
-			ResethartDataSources();
+			ResetChartDataSources();
 		}
 
 		private void dataTable1_RowChanged(object sender, System.Data.DataRowChangeEventArgs e)
 		{
-			ResethartDataSources();
+			ResetChartDataSources();
 		}
 
 		private void dataTable1_RowDeleted(object sender, System.Data.DataRowChangeEventArgs e)
 		{
-			ResethartDataSources();
+			ResetChartDataSources();
 		}
 		
 		/// <summary>
 		/// Does nothing when the viewer's Chart is not a GarteTo.Charts.Chart, including when
 		/// it is null.
 		/// </summary>
-		private void ResethartDataSources()
+		private void ResetChartDataSources()
 		{
 			GarteTo.Charts.Chart chart = this.chartViewer1.Chart as GarteTo.Charts.Chart;
 			if ( chart != null )
