@@ -16,7 +16,6 @@ namespace ToolBoxUtils
         /// With PreserveSig, the int return value goes straight back to COM as the result instead
         /// of being turned into an HRESULT exception.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
         /// <param name='dwCallType'>
         /// The thread type make request
         /// </param>
@@ -29,6 +28,7 @@ namespace ToolBoxUtils
         /// <param name='lpInterfaceInfo'>
         /// Address of structure containing information about the interface
         /// </param>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
         int HandleInComingCall(
             int dwCallType,
             IntPtr hTaskCaller,
@@ -38,7 +38,6 @@ namespace ToolBoxUtils
         /// <summary>
         /// The return value is a retry delay in milliseconds; a negative value cancels the call.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
         /// <param name='hTaskCallee'>
         /// Handle to the destination thread
         /// </param>
@@ -48,13 +47,13 @@ namespace ToolBoxUtils
         /// <param name='dwRejectType'>
         /// Specifies whether call was rejected
         /// </param>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
         int RetryRejectedCall(IntPtr hTaskCallee, int dwTickCount, int dwRejectType);
 
         /// <summary>
         /// The returned value tells COM how to handle a message that arrives while an outgoing call
         /// is pending.
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
         /// <param name='hTaskCallee'>
         /// Handle to the destination thread
         /// </param>
@@ -64,6 +63,7 @@ namespace ToolBoxUtils
         /// <param name='dwPendingType'>
         /// The call is pending type
         /// </param>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
         int MessagePending(
             IntPtr hTaskCallee,
             int dwTickCount,

@@ -237,7 +237,7 @@ namespace ToolBoxUtils
         public int HandleInComingCall(int dwCallType, IntPtr hTaskCaller, int dwTickCount, IntPtr lpInterfaceInfo)
         {
             // 0 accepts every incoming call.
-            return (int)0;
+            return 0;
         }
 
 
