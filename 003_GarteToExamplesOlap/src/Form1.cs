@@ -71,14 +71,14 @@ namespace GarteTo.Examples.Olap {
         }
 
         /// <summary>
-        /// Folders always get image 2, the closed-folder picture. Sample nodes take their image
+        /// Folders always get the closed-folder picture. Sample nodes take their image
         /// from UseTreeImageAttribute on the control type, and only sample nodes are added to the
         /// Previous/Next list. The tag keeps everything AfterSelect needs to show the sample.
         /// </summary>
         private TreeNode AddNode(string text, Type controlType, TreeNode parent, string description, string htmlCode, string htmlDescription, NodeType nodeType, params object[] parameters) {
             TreeNode node = new TreeNode(text);
             if(nodeType == NodeType.Folder) {
-                node.ImageIndex = 2;
+                node.ImageIndex = (int)TreeImages.FolderClosed;
             } else {
                 node.ImageIndex = (int)UseTreeImageAttribute.GetImage(controlType);
                 _selectableNodes.Add(node);
@@ -406,19 +406,19 @@ namespace GarteTo.Examples.Olap {
 
         private void list_AfterExpand(object sender, TreeViewEventArgs e) {
             SampleTag tag = e.Node.Tag as SampleTag;
-            // Only folders switch between the open-folder image (1) and the closed-folder image
-            // (2). Sample nodes keep the image chosen by their attribute.
+            // Only folders switch between the open-folder image and the closed-folder image.
+            // Sample nodes keep the image chosen by their attribute.
             if (tag.NodeType == NodeType.Folder) {  
-                e.Node.ImageIndex = 1;
-                e.Node.SelectedImageIndex = 1;
+                e.Node.ImageIndex = (int)TreeImages.FolderOpened;
+                e.Node.SelectedImageIndex = (int)TreeImages.FolderOpened;
             }
         }
 
         private void list_AfterCollapse(object sender, TreeViewEventArgs e) {
             SampleTag tag = e.Node.Tag as SampleTag;
             if (tag.NodeType == NodeType.Folder) {  
-                e.Node.ImageIndex = 2;
-                e.Node.SelectedImageIndex = 2;
+                e.Node.ImageIndex = (int)TreeImages.FolderClosed;
+                e.Node.SelectedImageIndex = (int)TreeImages.FolderClosed;
             }
         }
 
