@@ -435,7 +435,7 @@ namespace GarteTo.Examples.Olap.CellSourceRows
 		/// grid to that cell's source rows, replacing the grid's data on every click. The position
 		/// adds the shift to the raw index: Row 2 with RowShift 3 shows "Row 5".
 		/// </summary>
-		private void dataCubeGrid1_CellClick(object seneder, GarteTo.Olap.CellEventArgs e)
+		private void dataCubeGrid1_CellClick(object sender, GarteTo.Olap.CellEventArgs e)
 		{
 			// строка состояния:
 			coordinateStatusBarPanel.Text = String.Format("Row {0} : Column {1}", e.CellInfo.Row + e.CellInfo.RowShift, e.CellInfo.Column + e.CellInfo.ColumnShift);

@@ -481,7 +481,7 @@ namespace GarteTo.Examples.Olap.Controls
 			dataCubeGrid1.Recalculate();
 		}
 
-		private void dataCubeGrid1_CellClick(object seneder, CellEventArgs e)
+		private void dataCubeGrid1_CellClick(object sender, CellEventArgs e)
 		{
 			PerformCellClick(e);
 		}

@@ -34,9 +34,9 @@ namespace GarteTo.Examples.Olap.CustomFunction
 		public object Evaluate(string name, params object[] prms)
 		{
 			if(prms.Length != 3)
-				throw new CalculateException(string.Format("Function 'ConvertCurrency' 3 parameters requared")); 
+				throw new CalculateException("Function 'ConvertCurrency' 3 parameters requared"); 
 			if(prms[0] == null || prms[1] == null || prms[2] == null)
-				throw new CalculateException(string.Format("Parameter can not be NULL"));
+				throw new CalculateException("Parameter can not be NULL");
 
 			prms[0] = TypeUtilities.CastType(prms[0],typeof(string));
 			prms[1] = TypeUtilities.CastType(prms[1],typeof(string));
@@ -44,7 +44,7 @@ namespace GarteTo.Examples.Olap.CustomFunction
 
 			// A null after casting is reported as a wrong type.
 			if(prms[0] == null || prms[1] == null || prms[2] == null)
-				throw new CalculateException(string.Format("Parameter has incorect type"));
+				throw new CalculateException("Parameter has incorect type");
 
 			double convert = 0;
 			string from = (string)prms[0] + (string)prms[1];
