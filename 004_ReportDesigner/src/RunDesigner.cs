@@ -25,7 +25,7 @@ namespace ReportDesigner
 	internal class RunDesigner
 	{
         private const string MSChartAssemblyName = "GarteTo.Reporting.MSChart.dll";
-        private const string MSChartSuppoerControlName = "GarteTo.Reporting.MSChart.MSChartSupport";
+        private const string MSChartSupportControlName = "GarteTo.Reporting.MSChart.MSChartSupport";
         private static SplashFormHelper splash;
 
 		[STAThread]
@@ -57,11 +57,11 @@ namespace ReportDesigner
 	            for (int i = 1; i < args.Length; i++)
 	                fileName = fileName + " " + args[i];
 	            Document doc = null;
-	            FileReportSlot tss = new FileReportSlot();
-	            ReportManager tss1 = new ReportManager();
-	            tss1.Reports.Add(tss);
+	            FileReportSlot reportSlot = new FileReportSlot();
+	            ReportManager reportManager = new ReportManager();
+	            reportManager.Reports.Add(reportSlot);
 
-	            frm.Designer.DataSourceManager = tss1;
+	            frm.Designer.DataSourceManager = reportManager;
                 frm.Designer.ShowDesignTimeWarnings = true;
 
 	            try
@@ -101,11 +101,11 @@ namespace ReportDesigner
                             doc = (Document) XSerializationManager.Read(st);
 	                    }
 
-	                    tss.FilePath = fileName;
+	                    reportSlot.FilePath = fileName;
 	                    // The loaded or converted document is saved back through the slot, so a
 	                    // converted template is written to its file in the new format.
-	                    tss.SaveReport(doc);
-	                    frm.Designer.AttachDocument(tss, doc);
+	                    reportSlot.SaveReport(doc);
+	                    frm.Designer.AttachDocument(reportSlot, doc);
 	                }
 	            }
 	            catch (XmlException)
@@ -167,9 +167,9 @@ namespace ReportDesigner
 
             try
             {
-                Assembly baseGUIAssembly = Assembly.LoadFile(assemblyPath);
+                Assembly chartAssembly = Assembly.LoadFile(assemblyPath);
                 // Creating the support type is what registers chart support with the designer.
-                System.Activator.CreateInstance(baseGUIAssembly.GetType(MSChartSuppoerControlName));
+                System.Activator.CreateInstance(chartAssembly.GetType(MSChartSupportControlName));
             }
             catch (BadImageFormatException)
             {
