@@ -82,11 +82,11 @@ namespace GarteTo.Reporting.Silverlight.Client {
 
 		private ItemBookmark GetNode(XElement xmlnode){
 		
-			ItemBookmark newNote = new ItemBookmark();
+			ItemBookmark newNode = new ItemBookmark();
 
 			try
 			{
-				newNote.Name = xmlnode.Attribute("Text").Value;
+				newNode.Name = xmlnode.Attribute("Text").Value;
 				// The page number is the attribute value plus one, so "0" becomes page 1.
 				int pageNumber = int.Parse(xmlnode.Attribute("PageNumber").Value) + 1;
 
@@ -101,7 +101,7 @@ namespace GarteTo.Reporting.Silverlight.Client {
 					rect.Y = Double.Parse(xmlnode.Attribute("Y").Value, CultureInfo.InvariantCulture);
 					rect.Width = Double.Parse(xmlnode.Attribute("Width").Value, CultureInfo.InvariantCulture);
 					rect.Height = Double.Parse(xmlnode.Attribute("Height").Value, CultureInfo.InvariantCulture);
-					newNote.reportRegion = new ReportRegion(pageNumber, rect);
+					newNode.reportRegion = new ReportRegion(pageNumber, rect);
 				}
 				catch { }
 			}
@@ -112,11 +112,11 @@ namespace GarteTo.Reporting.Silverlight.Client {
 			{
 				foreach (XElement node in xmlnode.Elements())
 				{
-					newNote.Collection.Add(GetNode(node));
+					newNode.Collection.Add(GetNode(node));
 				}
 			}
 
-			return newNote;
+			return newNode;
 		}
 
 		/// <summary>

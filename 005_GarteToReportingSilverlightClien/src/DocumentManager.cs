@@ -91,7 +91,7 @@ namespace GarteTo.Reporting.Silverlight.Client
 
         private SearchResult searchResult = new SearchResult() { TextFound = false }; 
 
-        private bool _isSearchWathermarkVisible = true; 
+        private bool _isSearchWatermarkVisible = true; 
         
         /// <summary>
         /// A new manager starts in Init. Only Init allows RenderDocument.
@@ -356,10 +356,9 @@ namespace GarteTo.Reporting.Silverlight.Client
                 ms.Seek(0, SeekOrigin.Begin);
                 using (StreamReader textReader = new StreamReader(ms))
                 {
-                    string content1 = textReader.ReadToEnd();
-                    byte[] contentBytes = System.Text.Encoding.UTF8.GetBytes(content1);
-                    string content = System.Text.Encoding.UTF8.GetString(contentBytes, 0, contentBytes.Length);
-                    return content;
+                    string content = textReader.ReadToEnd();
+                    byte[] contentBytes = System.Text.Encoding.UTF8.GetBytes(content);
+                    return System.Text.Encoding.UTF8.GetString(contentBytes, 0, contentBytes.Length);
                 }
             }
         }
@@ -385,10 +384,9 @@ namespace GarteTo.Reporting.Silverlight.Client
                 ms.Seek(0, SeekOrigin.Begin);
                 using (StreamReader textReader = new StreamReader(ms))
                 {
-                    string content1 = textReader.ReadToEnd();
-                    byte[] contentBytes = System.Text.Encoding.UTF8.GetBytes(content1);
-                    string content = System.Text.Encoding.UTF8.GetString(contentBytes, 0, contentBytes.Length);
-                    return content;
+                    string content = textReader.ReadToEnd();
+                    byte[] contentBytes = System.Text.Encoding.UTF8.GetBytes(content);
+                    return System.Text.Encoding.UTF8.GetString(contentBytes, 0, contentBytes.Length);
                 }
             }
         }
@@ -593,15 +591,15 @@ namespace GarteTo.Reporting.Silverlight.Client
             }
         }
 
-        public bool IsSearchWathermarkVisible
+        public bool IsSearchWatermarkVisible
         {
             get
             {
-                return _isSearchWathermarkVisible;
+                return _isSearchWatermarkVisible;
             }
             set
             {
-                _isSearchWathermarkVisible = value;
+                _isSearchWatermarkVisible = value;
             }
         }
 

@@ -100,20 +100,11 @@ namespace GarteTo.Reporting.Silverlight.Client.Export
         #endregion
 
 
-        /// <summary>
-        /// Created lazily by SaveOption on the ReportViewer; this dialog itself only reads and
-        /// writes it through reportViewer.ExcelExportOption.
-        /// </summary>
-        private ExcelExportOptions excelExportOptions;
         private ReportViewer reportViewer;
-        /// <summary>
-        /// Unused flag; only the range control's IsValid is read for page range validity.
-        /// </summary>
-        bool _pagesRangeFL;
         /// <summary>
         /// Result of the last ValidateValue call; drives the accuracy box colour.
         /// </summary>
-        bool _accuracyFL;
+        bool _isAccuracyValid;
         
         /// <summary>
         /// The viewer must already have a ViewManager with a LocalizationManager, since every label
@@ -172,7 +163,7 @@ namespace GarteTo.Reporting.Silverlight.Client.Export
         private void accuracy_TextChanged(object sender, TextChangedEventArgs e)
         {
             ValidateValue();
-            if (!_accuracyFL)
+            if (!_isAccuracyValid)
             {
                 this.accuracy.Foreground = new SolidColorBrush(Colors.Red);
             }
@@ -262,11 +253,11 @@ namespace GarteTo.Reporting.Silverlight.Client.Export
             float number;
             if (float.TryParse(this.accuracy.Text, out number))
             {
-                _accuracyFL = true;
+                _isAccuracyValid = true;
             }
             else
             {
-                _accuracyFL = false;
+                _isAccuracyValid = false;
                 validity = false;
             }
             return validity;

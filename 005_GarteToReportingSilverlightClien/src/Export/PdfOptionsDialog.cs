@@ -462,7 +462,7 @@ namespace GarteTo.Reporting.Silverlight.Client.Export
             reportViewer.PdfExportOption.ImageQuality = (int)imageQualityNUpDown.Value;
             reportViewer.PdfExportOption.Compress = compress.IsChecked.HasValue && compress.IsChecked.Value;
             reportViewer.PdfExportOption.EmbedFonts = embedFonts.IsChecked.HasValue && embedFonts.IsChecked.Value;
-            reportViewer.PdfExportOption.SecurityLevel = GetEncryptionLevel2();
+            reportViewer.PdfExportOption.SecurityLevel = GetSecurityLevel();
             // A password is kept only while its box asks for it, as in the option string, so a
             // reload ticks the boxes as they were left.
             reportViewer.PdfExportOption.UserPassword = OneOrZero(requiredPass) == 1 ? documentOpenPassword.Password : String.Empty;
@@ -556,7 +556,7 @@ namespace GarteTo.Reporting.Silverlight.Client.Export
         /// This keeps the same order and fallback as GetEncryptionLevel, so the saved SecurityLevel
         /// and the sent nlh always agree.
         /// </summary>
-        SecurityLevel GetEncryptionLevel2()
+        SecurityLevel GetSecurityLevel()
         {
             if (OneOrZero(encryptionLevelNone) == 1) return SecurityLevel.None;
             if (OneOrZero(encryptionLevelLow) == 1) return SecurityLevel.Low40RC4;
